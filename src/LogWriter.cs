@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+
+namespace TalmeTro {
+    class LogWriter {
+        String LogDatei;
+
+        public LogWriter(String Datei) {
+            LogDatei = Datei;
+        }
+
+        /// <summary>
+        /// Opens and closes the file on each call so that nothing stays locked between messages;
+        /// any write error is swallowed.
+        /// </summary>
+        public void Schreibe(String Nachricht) {
+            try {
+                StreamWriter sw = new StreamWriter(LogDatei,true);
+                sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht);
+                sw.Close();
+            }
+            catch {
+
+            }
+        }
+
+        /// <summary>
+        /// Appends the exception message and the failing method after the text, all separated by "
+        /// -- ".
+        /// </summary>
+        public void Schreibe(String Nachricht, Exception ex) {
+            try {
+                StreamWriter sw = new StreamWriter(LogDatei,true);
+                sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht + 
+                    " -- " + ex.Message.ToString() + " -- " + ex.TargetSite.ToString());
+                sw.Close();
+            }
+            catch {
+
+            }
+        }
+    }
+}
