@@ -10,21 +10,6 @@ using System.Diagnostics;
 using System.Resources;
 namespace TalmeTro {
     public partial class Form1 : Form {
-        #region "-- DLL-Routinen für die Auflösung von Anwendungsfenstern --"
-
-        [DllImport("user32.dll", SetLastError = true)]
-        static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
-
-        [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Auto)]
-        static extern int GetWindowText(IntPtr hWnd, System.Text.StringBuilder lpString, int nMaxCount);
-
-        #endregion
-        #region "-- DLL-Routinen für die Erstellung des OSD-Fensters --"
-
-        [DllImport("DDOSDHelper.dll")]
-        static extern IntPtr ErstelleOSD(IntPtr DDHWND, UInt32 dwHeight, UInt32 dwWidth, UInt32 dwLeft, UInt32 dwTop, byte Transparency);
-
-        #endregion
         #region "-- Globale Variablen --"
 
         ResourceManager.Resourcer rc = new ResourceManager.Resourcer(ResourceManager.LoadMethod.FromCurrentCode);
@@ -66,9 +51,6 @@ namespace TalmeTro {
         private TTRemoteEinstellungen ttEinstellungen;
         private TTRemoteEinstellungen ttEinstellungen_ORG;
         #endregion
-
-        private static IntPtr ipWMPHWND;
-        private static IntPtr ipDD;
 
         #region "-- Speziellen Hashcode für die dynamisch geladenen Nachrichten- und Statustexte --"
 
@@ -128,66 +110,6 @@ namespace TalmeTro {
         private Overlay ov = new Overlay();
 
         #endregion
-        private TabControl tabTT;
-        private ComboBox cmbSprache;
-        private ComboBox cmbOverlayTyp;
-        private Label txtOverlayHGFarbe;
-        private Timer tmD3DOverlayAusblenden;
-        private TabPage tabWMP;
-        private CheckBox chkWMP_HINWEIS;
-        private CheckBox chkWMP_SIGNAL;
-        private TextBox txtWMP_STARTEN;
-        private CheckBox chkWMP_STEUERUNGAKTIV;
-        private TextBox txtWMP_STEUERUNGANAUS;
-        private TextBox txtWMP_PLAY;
-        private TextBox txtWMP_STOP;
-        private TextBox txtWMP_VORLAUF;
-        private TextBox txtWMP_LEISER;
-        private TextBox txtWMP_LAUTER;
-        private TextBox txtWMP_STUMM;
-        private TextBox txtWMP_DATEI;
-        private TextBox txtWMP_TITELZ;
-        private TextBox txtWMP_TITELV;
-        private TextBox txtWMP_VOLLBILD;
-        private TextBox txtWMP_SHUFFLE;
-        private TextBox txtWMP_RUECKLAUF;
-        private CheckBox chkAutostart;
-        private CheckBox chkNachrichtenAktiv;
-        private CheckBox chkNachrichtenHinweismeldung;
-        private CheckBox chkNachrichtenBeep;
-        private Timer tmEnumWindows_Anwendungen;
-        private TextBox txtTasteStatus;
-        private TextBox txtShiftOffset;
-        private ComboBox cmbKarte;
-        private CheckBox chkAktiv;
-        private CheckBox chkVerzAktiv;
-        private NumericUpDown nudVerz;
-        private CheckBox chkShiftAktiv;
-        private TextBox txtShiftCode;
-        private CheckBox chkShiftBeep;
-        private TextBox txtDDStart;
-        private TextBox txtDDPfad;
-        private CheckBox chkDDStartenAktiv;
-        private CheckBox chkTastaturBefehleAktiv;
-        private NumericUpDown nudScanTime;
-        private NumericUpDown nudKartenIndex;
-        private CheckBox chkStartTray;
-        private CheckBox chkMaussteuerungAktiv;
-        private TextBox txtTasteMausHoch;
-        private TextBox txtTasteMausLinks;
-        private TextBox txtTasteMausRunter;
-        private TextBox txtTasteMausRechts;
-        private TextBox txtTasteMausRechtsKlick;
-        private TextBox txtTasteMausLinksKlick;
-        private TextBox txtTasteMausAktiv;
-        private CheckBox chkMaussteuerungSignal;
-        private NumericUpDown nudMausSchrittweite;
-        private CheckBox chkShiftOverlay;
-        private CheckBox chkMaussteuerungOverlay;
-        private NumericUpDown nudOverlayAnzeigedauer;
-        private Label txtOverlayTextfarbe;
-        private ComboBox cmbOverlayPosition;
-        private TextBox txtUhrTaste;
 
         public Form1() {
             InitializeComponent();

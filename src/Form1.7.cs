@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Microsoft.DirectX;
-using Microsoft.DirectX.DirectDraw;
 using Microsoft.Win32;
 namespace TalmeTro
 {
@@ -38,24 +36,6 @@ namespace TalmeTro
 		public static string sTextTastendruckAbbrechen =				"Abbrechen";
 
 		public static string sTextHauptMeldungBeendenSpeichern =		"Änderungen vor dem Beenden speichern?";
-
-		public struct MSG
-		{
-			public IntPtr hwnd;
-			public int    message;
-			public int    wparam;
-			public int    lparam;
-		}
-
-		private struct TOSDSurface
-		{
-			public uint dwSize;
-			public uint dwLeft;
-			public uint dwTop;
-			public uint dwWidth;
-			public uint dwHeight;
-			public uint Transparency;
-		}
 
 		private struct TTRemoteEinstellungen
 		{

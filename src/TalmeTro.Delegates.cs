@@ -53,6 +53,17 @@ namespace TalmeTro
     /// VersteckeOverlay-Delegate.
     /// </summary>
     public delegate void VersteckeOverlay();
+    /// <summary>
+    /// ZeigeOverlayUhr-Delegate.
+    /// </summary>
+    /// <param name="Zeit">Anzeigedauer in Sekunden</param>
+    public delegate void ZeigeOverlayDelegate(int Zeit);
+    /// <summary>
+    /// ZeigeOverlayText-Delegate.
+    /// </summary>
+    /// <param name="Text">anzuzeigender Text</param>
+    /// <param name="Zeit">Anzeigedauer in Sekunden</param>
+    public delegate void ZeigeOverlayTextDelegate(string Text, int Zeit);
 
     #endregion
 }
