@@ -55,8 +55,8 @@ namespace TalmeTro {
         #region "-- Speziellen Hashcode für die dynamisch geladenen Nachrichten- und Statustexte --"
 
         public FensterNachrichtenTexte fnt = new FensterNachrichtenTexte();
-        private string sHashDeutsch = "9A-B6-B1-55-89-E6-3B-77-4E-F1-4B-9A-91-A6-FF-49";
-        private string sHashEnglish = "BC-80-C1-C5-11-B7-4E-9E-4A-14-7B-29-F6-D9-C9-E3";
+        private string sHashDeutsch = "6E-B8-10-51-BD-12-B9-F2-31-A1-0B-7A-3F-D0-EA-80";
+        private string sHashEnglish = "40-B6-4E-BA-E4-D6-22-59-B9-7F-79-1F-A5-C0-23-05";
 
         #endregion
         #region "-- Direct3D-Wrapper --"

@@ -525,11 +525,12 @@ namespace TalmeTro
                 tmEnumWindows.Enabled = true;
                 tmEnumWindows_Anwendungen.Enabled = true;
 
-                // The delay from the settings, already at least 100, is passed on only when rh
-                // exists.
+                // The delay and its switch from the settings, the delay already at least 100, are
+                // passed on only when rh exists.
                 if (rh != null)
                 {
                     rh.Verzoegerung = (int)ttEinstellungen.dVerz;
+                    rh.VerzoegerungAktiv = ttEinstellungen.bVerzAktiv;
                 }
             }
 

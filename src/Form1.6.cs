@@ -20,6 +20,8 @@ namespace TalmeTro
             try
             {
                 TextBox this_txt = (TextBox)sender;
+                // Abbrechen leaves the box as it was
+                int.TryParse(this_txt.Text, out iLetzteTasteMaus);
                 ovs.Einblenden();
                 formTastendruck.AnzeigenDialog();
                 ovs.Ausblenden();
@@ -298,7 +300,7 @@ namespace TalmeTro
                 //Gruppenboxtexte
                 grpSchalter.Text = strWerte[1];
                 grpHardware.Text = strWerte[3];
-                nudKartenIndex.Text = strWerte[4];
+                label7.Text = strWerte[4];
                 grpSprache.Text = strWerte[52];
                 grpSonstiges.Text = strWerte[42];
                 grpDDStarten.Text = strWerte[13];
