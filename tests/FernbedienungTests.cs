@@ -1,4 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +63,220 @@ namespace TalmeTro.Tests
                 Assert.False(Hilfe.Feld<CheckBox>(f, "chkAktiv").Checked);
                 Assert.False(Hilfe.Einstellung<bool>(f, "bAktiv"));
                 Assert.False(Hilfe.Feld<GroupBox>(f, "grpShift").Enabled);
+            }
+            finally
+            {
+                Hilfe.Beende(f);
+            }
+        }
+    
+        [Fact]
+        public void TestmodusZeigtJedenCodeUndLeitetNichtsWeiter()
+        {
+            using (DvbDream dd = new DvbDream())
+            {
+                Form1 f = Hilfe.Starte();
+                try
+                {
+                    Hilfe.Aktiviere(f);
+                    Button testen = Hilfe.Feld<Button>(f, "btnTesten");
+                    Hilfe.Klicke(f, "btnTesten_Click", testen);
+                    Assert.Equal("Test beenden", testen.Text);
+                    Hilfe.Taste(42);
+                    Assert.True(Hilfe.Warte(() => Hilfe.Feld<TextBox>(f, "txtTestcode").Text == "42"));
+
+                    Hilfe.Klicke(f, "btnTesten_Click", testen);
+                    Assert.Equal("Testen", testen.Text);
+                    Hilfe.Taste(43);
+                    Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 43"));
+                    Assert.DoesNotContain("message 0x0543 wParam 0 lParam 42", dd.Zeilen);
+                }
+                finally
+                {
+                    Hilfe.Beende(f);
+                }
+            }
+        }
+
+        [Fact]
+        public void VerzoegerungVerwirftCodesInnerhalbDerZeit()
+        {
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Hilfe.Aktiviere(f);
+                Hilfe.Feld<NumericUpDown>(f, "nudVerz").Value = 1000;
+                Hilfe.Feld<CheckBox>(f, "chkVerzAktiv").Checked = true;
+                Hilfe.Klicke(f, "btnTesten_Click", null);
+                TextBox code = Hilfe.Feld<TextBox>(f, "txtTestcode");
+
+                Hilfe.Pause(1100);
+                Hilfe.Taste(5);
+                Assert.True(Hilfe.Warte(() => code.Text == "5"));
+                Hilfe.Taste(6);
+                Hilfe.Pause(300);
+                Assert.Equal("5", code.Text);
+                Hilfe.Pause(900);
+                Hilfe.Taste(7);
+                Assert.True(Hilfe.Warte(() => code.Text == "7"));
+            }
+            finally
+            {
+                Hilfe.Beende(f);
+            }
+        }
+
+        [Fact]
+        public void VerzoegerungGiltAuchWennAktivErstSpaeterEingeschaltetWird()
+        {
+            File.WriteAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"), "[TalmeTro]\nVerzAktiv=True\nVerz=1000\n");
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Hilfe.Aktiviere(f);
+                Hilfe.Klicke(f, "btnTesten_Click", null);
+                Hilfe.Pause(1100);
+                Hilfe.Taste(5);
+                Hilfe.Taste(6);
+                Assert.True(Hilfe.Warte(() => Hilfe.Feld<TextBox>(f, "txtTestcode").Text == "5"));
+                Hilfe.Pause(300);
+                Assert.Equal("5", Hilfe.Feld<TextBox>(f, "txtTestcode").Text);
+            }
+            finally
+            {
+                Hilfe.Beende(f);
+            }
+        }
+
+        [Fact]
+        public void ShifttasteSchaltetUmUndAddiertDenOffset()
+        {
+            using (DvbDream dd = new DvbDream())
+            {
+                Form1 f = Hilfe.Starte();
+                try
+                {
+                    Hilfe.Aktiviere(f);
+                    Hilfe.Feld<CheckBox>(f, "chkShiftAktiv").Checked = true;
+                    Hilfe.Feld<TextBox>(f, "txtShiftCode").Text = "50";
+                    Hilfe.Feld<TextBox>(f, "txtShiftOffset").Text = "1000";
+
+                    Hilfe.Taste(50);
+                    Hilfe.Taste(12);
+                    Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 1012"));
+                    Hilfe.Taste(50);
+                    Hilfe.Taste(13);
+                    Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 13"));
+                    // die Shifttaste selbst geht nicht weiter
+                    Assert.DoesNotContain("message 0x0543 wParam 0 lParam 50", dd.Zeilen);
+                }
+                finally
+                {
+                    Hilfe.Beende(f);
+                }
+            }
+        }
+
+        [Fact]
+        public void DvbDreamTasteStartetUndBeendetDasProgramm()
+        {
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Hilfe.Aktiviere(f);
+                Hilfe.Feld<TextBox>(f, "txtDDPfad").Text = Path.Combine(Hilfe.Stubs, "dvbdream");
+                Hilfe.Einstellung(f, "sDDPfad", Path.Combine(Hilfe.Stubs, "dvbdream"));
+                Hilfe.Feld<TextBox>(f, "txtDDStart").Text = "40";
+                Hilfe.Feld<CheckBox>(f, "chkDDStartenAktiv").Checked = true;
+
+                Hilfe.Taste(40);
+                Assert.True(Hilfe.Warte(() => Process.GetProcessesByName("dvbdream").Length == 1));
+                // das Suchintervall findet das Fenster
+                Assert.True(Hilfe.Warte(() => { Hilfe.Rufe(f, "tmEnumWindows_Tick", null, null); return f.IPDD != IntPtr.Zero; }));
+
+                Hilfe.Taste(40);
+                Assert.True(Hilfe.Warte(() => Process.GetProcessesByName("dvbdream").Length == 0));
+            }
+            finally
+            {
+                foreach (Process p in Process.GetProcessesByName("dvbdream"))
+                    p.Kill();
+                Hilfe.Beende(f);
+            }
+        }
+
+        [Fact]
+        public void MaustastenBewegenDenZeigerMitWachsenderSchrittweite()
+        {
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Hilfe.Aktiviere(f);
+                Hilfe.Feld<CheckBox>(f, "chkMaussteuerungAktiv").Checked = true;
+                Hilfe.Feld<TextBox>(f, "txtTasteMausAktiv").Text = "20";
+                Hilfe.Feld<TextBox>(f, "txtTasteMausRechts").Text = "22";
+                Hilfe.Feld<TextBox>(f, "txtTasteMausRunter").Text = "24";
+                Hilfe.Feld<NumericUpDown>(f, "nudMausSchrittweite").Value = 10;
+                Cursor.Position = new Point(100, 100);
+                Hilfe.Pause(100);
+
+                // ohne die An/Aus-Taste bewegt sich nichts
+                Hilfe.Taste(22);
+                Hilfe.Pause(300);
+                Assert.Equal(100, Cursor.Position.X);
+
+                Hilfe.Taste(20);
+                Hilfe.Taste(22);
+                Assert.True(Hilfe.Warte(() => Cursor.Position.X == 105));
+                Hilfe.Taste(24);
+                Assert.True(Hilfe.Warte(() => Cursor.Position.Y == 105));
+
+                // gehaltene Taste: die Schritte wachsen bis zur Schrittweite 10
+                for (int i = 0; i < 8; i++)
+                    Hilfe.Taste(22);
+                Assert.True(Hilfe.Warte(() => Cursor.Position.X > 105 + 8 * 5));
+                Assert.True(Cursor.Position.X <= 105 + 8 * 10);
+
+                // wieder aus
+                Hilfe.Taste(20);
+                int x = Cursor.Position.X;
+                Hilfe.Taste(22);
+                Hilfe.Pause(300);
+                Assert.Equal(x, Cursor.Position.X);
+            }
+            finally
+            {
+                Hilfe.Beende(f);
+            }
+        }
+
+        [Fact]
+        public void TasteLernenFuelltDasFeldUndAbbrechenLaesstEsStehen()
+        {
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Hilfe.Aktiviere(f);
+                TextBox shift = Hilfe.Feld<TextBox>(f, "txtShiftCode");
+                new Thread(() => { Thread.Sleep(700); Hilfe.Taste(77); }).Start();
+                Hilfe.Klicke(f, "btnShiftLernen_Click", shift);
+                Assert.True(Hilfe.Warte(() => shift.Text == "77"));
+                Assert.Equal(77, Hilfe.Einstellung<int>(f, "iShiftTaste"));
+
+                TextBox hoch = Hilfe.Feld<TextBox>(f, "txtTasteMausHoch");
+                new Thread(() => { Thread.Sleep(700); Hilfe.Taste(31); }).Start();
+                Hilfe.Klicke(f, "txtMausTaste_Click", hoch);
+                Assert.Equal("31", hoch.Text);
+
+                // Abbrechen im Dialog: das Feld bleibt, wie es war
+                TextBox rechts = Hilfe.Feld<TextBox>(f, "txtTasteMausRechts");
+                rechts.Text = "9";
+                Form dialog = Hilfe.Feld<Form>(f, "formTastendruck");
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer() { Interval = 700 };
+                t.Tick += delegate { t.Stop(); foreach (Control c in dialog.Controls) if (c is Button) ((Button)c).PerformClick(); };
+                t.Start();
+                Hilfe.Klicke(f, "txtMausTaste_Click", rechts);
+                Assert.Equal("9", rechts.Text);
             }
             finally
             {
