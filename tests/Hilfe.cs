@@ -126,6 +126,34 @@ namespace TalmeTro.Tests
             Feld<CheckBox>(f, "chkAktiv").Checked = true;
         }
 
+        /// <summary>
+        /// Sobald ein Fenster vom Typ T offen ist, die Aktion darauf ausführen (während der
+        /// Aufrufer es modal zeigt).
+        /// </summary>
+        public static void ImDialog<T>(Action<T> aktion) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Visible)
+                    {
+                        timer.Stop();
+                        aktion((T)f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Den Code verzögert aus einem anderen Faden senden, während ein Dialog wartet.</summary>
+        public static void TasteSpaeter(int code)
+        {
+            new Thread(() => { Thread.Sleep(700); Taste(code); }).Start();
+        }
+
         /// <summary>Eine Taste der Fernbedienung drücken: der Code geht durch die Pipe der Karte.</summary>
         public static void Taste(int code)
         {

@@ -1,0 +1,168 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TalmeTro.Tests
+{
+    public class NachrichtenTests
+    {
+        public NachrichtenTests()
+        {
+            Hilfe.Aufraeumen();
+        }
+
+        static string Programm
+        {
+            get { return Path.Combine(Hilfe.Stubs, "dvbdream"); }
+        }
+
+        /// <summary>Im Nachrichtenfenster eine Zeile anlegen.</summary>
+        static void Zeile(FensternachrichtenEinrichten fne, int typ, string taste, Action eingaben)
+        {
+            Hilfe.Feld<ComboBox>(fne, "cmbTyp").SelectedIndex = typ;
+            eingaben();
+            Hilfe.Feld<TextBox>(fne, "txtTaste").Text = taste;
+            Hilfe.Klicke(fne, "btnAnlegen_Click", null);
+        }
+
+        /// <summary>
+        /// Anwendung und drei Nachrichten über die Editoren anlegen, wie der Benutzer es tut:
+        /// starten/beenden auf 61, WM_KEYDOWN (mit WM_KEYUP) auf 62, Control+X auf 63.
+        /// </summary>
+        static void RichteEin(Form1 f)
+        {
+            Hilfe.ImDialog<FensternachrichtenEinrichten>(fne =>
+            {
+                Hilfe.ImDialog<AnwendungenEinrichten>(ae =>
+                {
+                    Hilfe.Feld<TextBox>(ae, "txtName").Text = "Traum";
+                    Hilfe.Feld<TextBox>(ae, "txtProgrammdatei").Text = Programm;
+                    Hilfe.Feld<TextBox>(ae, "txtKlasse").Text = "DVBDream";
+                    Hilfe.Klicke(ae, "btnAnlegen_Click", null);
+                    Hilfe.Klicke(ae, "btnSpeichern_Click", null);
+                });
+                Hilfe.Klicke(fne, "btnAnwendungenEinrichten_Click", null);
+
+                Zeile(fne, 0, "61", () => { });
+                Zeile(fne, 1, "62", () =>
+                {
+                    // die Nachricht aus der Liste von NachrichtSuchen (Doppelklick auf Nachricht)
+                    Hilfe.ImDialog<NachrichtSuchen>(ns =>
+                    {
+                        DataGridView liste = Hilfe.Feld<DataGridView>(ns, "dgvNachrichten");
+                        foreach (DataGridViewRow r in liste.Rows)
+                            r.Selected = (string)r.Cells[0].Value == "WM_KEYDOWN";
+                        Hilfe.Klicke(ns, "btnUebernehmen_Click", null);
+                    });
+                    Hilfe.Klicke(fne, "txtNachricht_DoubleClick", null);
+                    Hilfe.Feld<TextBox>(fne, "txtWParam").Text = "65";
+                    Hilfe.Feld<TextBox>(fne, "txtLParam").Text = "7";
+                    Hilfe.Feld<CheckBox>(fne, "chkKeyUp").Checked = true;
+                    Hilfe.Feld<TextBox>(fne, "txtBemerkung").Text = "A";
+                });
+                Zeile(fne, 2, "63", () =>
+                {
+                    HotkeyControl hk = Hilfe.Feld<HotkeyControl>(fne, "txtTastenkombination");
+                    Hilfe.Rufe(hk, "OnKeyDown", new KeyEventArgs(Keys.X | Keys.Control));
+                });
+                Hilfe.Klicke(fne, "btnSpeichern_Click", null);
+            });
+            Hilfe.Klicke(f, "button2_Click_4", null);
+        }
+
+        [Fact]
+        public void EditorenSchreibenWasToolsLiest()
+        {
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                RichteEin(f);
+                tools.AnwendungenDefinition[] a = tools.LadeAnwendungenDefinitionen(Path.Combine(Hilfe.Ordner, "Anwendungen.ini"));
+                Assert.Single(a);
+                Assert.Equal("Traum", a[0].Name);
+                Assert.Equal(Programm, a[0].Programmdatei);
+                Assert.Equal("DVBDream", a[0].Klasse);
+
+                tools.NachrichtenDefinition[] n = tools.LadeNachrichtenDefinitionen(Path.Combine(Hilfe.Ordner, "Nachrichten.ini"));
+                Assert.Equal(3, n.Length);
+                Assert.Equal(0, n[0].TypNummer);
+                Assert.Equal(61, n[0].Taste);
+                Assert.Equal(256, n[1].Nachricht);
+                Assert.Equal(65, n[1].WParam);
+                Assert.Equal(7, n[1].LParam);
+                Assert.True(n[1].WM_KEYUP);
+                Assert.Equal("Traum", n[1].Anwendung);
+                Assert.Equal("Control + X", n[2].Tastenkombination);
+                Assert.True(n[2].Fokus);
+                // Form1 hat beide Dateien nach dem Schließen neu geladen
+                Assert.Equal(3, Hilfe.Feld<Array>(f, "ndef").Length);
+            }
+            finally
+            {
+                Hilfe.Beende(f);
+            }
+        }
+
+        [Fact]
+        public void NachrichtentastenStartenSendenTippenUndBeenden()
+        {
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Hilfe.Aktiviere(f);
+                Hilfe.Feld<CheckBox>(f, "chkNachrichtenAktiv").Checked = true;
+                RichteEin(f);
+
+                // starten
+                Hilfe.Taste(61);
+                Assert.True(Hilfe.Warte(() => Process.GetProcessesByName("dvbdream").Length == 1));
+                IntPtr[] hwnds = Hilfe.Feld<IntPtr[]>(f, "iprAnwendungsHWNDs");
+                Assert.True(Hilfe.Warte(() => { Hilfe.Rufe(f, "tmEnumWindows_Anwendungen_Tick", null, null); return hwnds[0] != IntPtr.Zero; }));
+                DataGridView status = Hilfe.Feld<DataGridView>(f, "dgvNachrichtenStatus");
+                Assert.Equal("Traum", status.Rows[0].Cells[0].Value);
+                Assert.Equal("Gestartet", status.Rows[0].Cells[1].Value);
+
+                // beenden: WM_CLOSE an das Fenster
+                Hilfe.Taste(61);
+                Assert.True(Hilfe.Warte(() => Process.GetProcessesByName("dvbdream").Length == 0));
+                Assert.True(Hilfe.Warte(() => { Hilfe.Rufe(f, "tmEnumWindows_Anwendungen_Tick", null, null); return (string)status.Rows[0].Cells[1].Value == "Nicht gestartet"; }));
+            }
+            finally
+            {
+                foreach (Process p in Process.GetProcessesByName("dvbdream"))
+                    p.Kill();
+                Hilfe.Beende(f);
+            }
+        }
+
+        [Fact]
+        public void NachrichtUndTastenkombinationErreichenDasFenster()
+        {
+            using (DvbDream dd = new DvbDream())
+            {
+                Form1 f = Hilfe.Starte();
+                try
+                {
+                    Hilfe.Aktiviere(f);
+                    Hilfe.Feld<CheckBox>(f, "chkNachrichtenAktiv").Checked = true;
+                    RichteEin(f);
+                    Hilfe.Rufe(f, "tmEnumWindows_Anwendungen_Tick", null, null);
+
+                    Hilfe.Taste(62);
+                    Assert.True(dd.Empfaengt("message 0x0100 wParam 65 lParam 7"));
+                    Assert.True(dd.Empfaengt("message 0x0101 wParam 65 lParam 7"));
+                    Hilfe.Taste(63);
+                    Assert.True(dd.Empfaengt("key Control+x"));
+                    // Nachrichtentasten gehen nicht an DVB Dream weiter
+                    Assert.DoesNotContain("message 0x0543 wParam 0 lParam 62", dd.Zeilen);
+                }
+                finally
+                {
+                    Hilfe.Beende(f);
+                }
+            }
+        }
+    }
+}

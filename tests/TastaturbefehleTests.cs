@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TalmeTro.Tests
+{
+    public class TastaturbefehleTests
+    {
+        public TastaturbefehleTests()
+        {
+            Hilfe.Aufraeumen();
+        }
+
+        /// <summary>Im Editor einen Befehl anlegen: Befehl über TastenAuswaehlen, Taste gelernt.</summary>
+        static void Anlegen(TastaturbefehleEinrichten ed, string taste, bool strg, int code, string bemerkung)
+        {
+            Hilfe.ImDialog<TastenAuswaehlen>(ta =>
+            {
+                Hilfe.Feld<ComboBox>(ta, "cmbTaste").SelectedItem = taste;
+                Hilfe.Feld<CheckBox>(ta, "chkStrg").Checked = strg;
+                Hilfe.Feld<Button>(ta, "btnUebernehmen").PerformClick();
+            });
+            Hilfe.Klicke(ed, "txtBefehl_Click", null);
+            Hilfe.TasteSpaeter(code);
+            Hilfe.Klicke(ed, "txtTaste_Click", null);
+            Hilfe.Feld<TextBox>(ed, "txtBemerkung").Text = bemerkung;
+            Hilfe.Klicke(ed, "btnAnlegen_Click", null);
+        }
+
+        [Fact]
+        public void GespeicherterBefehlWirdAnDvbDreamGetippt()
+        {
+            using (DvbDream dd = new DvbDream())
+            {
+                Form1 f = Hilfe.Starte();
+                try
+                {
+                    Hilfe.Aktiviere(f);
+                    Hilfe.Feld<CheckBox>(f, "chkTastaturBefehleAktiv").Checked = true;
+                    Assert.NotEqual(IntPtr.Zero, f.IPDD);
+
+                    DataGridView tabelle = null;
+                    Meldungen m = null;
+                    Hilfe.ImDialog<TastaturbefehleEinrichten>(ed =>
+                    {
+                        tabelle = Hilfe.Feld<DataGridView>(ed, "dgvBefehle");
+                        Anlegen(ed, "C", true, 12, "Kopieren");
+                        // dieselbe Taste ein zweites Mal wird abgewiesen
+                        m = new Meldungen();
+                        Anlegen(ed, "D", false, 12, "");
+                        m.Dispose();
+                        Hilfe.Klicke(ed, "btnSpeichern_Click", null);
+                    });
+                    Hilfe.Klicke(f, "btnBefehleEinrichten_Click", null);
+
+                    Assert.Equal(1, tabelle.Rows.Count);
+                    Assert.Contains("Taste ist bereits vorhanden!", string.Join("|", m.Texte));
+                    Assert.Equal("[TalmeTro]\nz1=Control + C;12;Kopieren\n",
+                        File.ReadAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini")));
+
+                    // der Editor zeigt beim nächsten Öffnen die gespeicherten Einträge
+                    int zeilen = -1;
+                    Hilfe.ImDialog<TastaturbefehleEinrichten>(ed =>
+                    {
+                        zeilen = Hilfe.Feld<DataGridView>(ed, "dgvBefehle").Rows.Count;
+                        Hilfe.Klicke(ed, "btnSchliessen_Click", null);
+                    });
+                    Hilfe.Klicke(f, "btnBefehleEinrichten_Click", null);
+                    Assert.Equal(1, zeilen);
+
+                    Hilfe.Taste(12);
+                    Assert.True(dd.Empfaengt("key Control+c"));
+                    Assert.DoesNotContain("message 0x0543 wParam 0 lParam 12", dd.Zeilen);
+                }
+                finally
+                {
+                    Hilfe.Beende(f);
+                }
+            }
+        }
+
+        [Fact]
+        public void BefehlZeileBearbeitenUndLoeschen()
+        {
+            File.WriteAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini"),
+                "[TalmeTro]\nz1=Control + C;12;a\nz2=F5;13;b\nz3=Shift, Alt + X;14;c\n");
+            Form1 f = Hilfe.Starte();
+            try
+            {
+                Assert.Equal(new[] { 12, 13, 14 }, Hilfe.Einstellung<int[]>(f, "iTastaturBefehleTasten"));
+                Assert.Equal(Keys.Shift | Keys.Alt, Hilfe.Einstellung<Keys[]>(f, "sTastaturBefehleMod")[2]);
+
+                Hilfe.ImDialog<TastaturbefehleEinrichten>(ed =>
+                {
+                    DataGridView tabelle = Hilfe.Feld<DataGridView>(ed, "dgvBefehle");
+                    // Zeile 2 bearbeiten: die eigene Taste ist beim Ändern kein Doppel
+                    tabelle.Rows[1].Selected = true;
+                    Hilfe.Klicke(ed, "btnZeileBearbeiten_Click", null);
+                    Assert.Equal("F5", Hilfe.Feld<TextBox>(ed, "txtBefehl").Text);
+                    Hilfe.Feld<TextBox>(ed, "txtBemerkung").Text = "neu";
+                    Hilfe.Klicke(ed, "btnAnlegen_Click", null);
+                    Assert.Equal("neu", tabelle.Rows[1].Cells[3].Value);
+
+                    // Zeile 1 löschen, die übrigen werden neu nummeriert
+                    tabelle.Rows[0].Selected = true;
+                    using (new Meldungen(DialogResult.Yes))
+                        Hilfe.Klicke(ed, "btnZeileLoeschen_Click", null);
+                    Hilfe.Klicke(ed, "btnSpeichern_Click", null);
+                });
+                Hilfe.Klicke(f, "btnBefehleEinrichten_Click", null);
+
+                Assert.Equal("[TalmeTro]\nz1=F5;13;neu\nz2=Shift, Alt + X;14;c\n",
+                    File.ReadAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini")));
+                // Form1 liest die Tabelle beim Schließen des Editors neu
+                Assert.Equal(new[] { 13, 14 }, Hilfe.Einstellung<int[]>(f, "iTastaturBefehleTasten"));
+            }
+            finally
+            {
+                Hilfe.Beende(f);
+            }
+        }
+    }
+}
