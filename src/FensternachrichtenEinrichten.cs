@@ -927,11 +927,13 @@ namespace TalmeTro
                 // markierte Zeilen entfernen
                 int tmp = dgvNachrichten.SelectedRows.Count;
 
-                // Removes from the end of SelectedRows because each Remove shrinks that
-                // collection. Counting upward would skip entries or run past the end.
+                // Removes the rows selected before the first Remove: each Remove can change
+                // SelectedRows (Mono moves the selection to the new current row).
+                DataGridViewRow[] zeilen = new DataGridViewRow[tmp];
+                dgvNachrichten.SelectedRows.CopyTo(zeilen, 0);
                 for (int i = tmp-1; i >= 0; i--)
                 {
-                    dgvNachrichten.Rows.Remove(dgvNachrichten.SelectedRows[i]);
+                    dgvNachrichten.Rows.Remove(zeilen[i]);
                 }
 
                 // alle Zeilen neu durchnummieren

@@ -33,10 +33,17 @@ namespace TalmeTro.Tests
                 File.Delete(Path.Combine(Ordner, d));
         }
 
+        static FieldInfo FeldInfo(Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+                if (t.GetField(name, Alle) != null)
+                    return t.GetField(name, Alle);
+            throw new MissingFieldException(name);
+        }
+
         public static object Feld(object o, string name)
         {
-            Type t = o as Type ?? o.GetType();
-            return t.GetField(name, Alle).GetValue(o is Type ? null : o);
+            return FeldInfo(o as Type ?? o.GetType(), name).GetValue(o is Type ? null : o);
         }
 
         public static T Feld<T>(object o, string name)
@@ -46,8 +53,7 @@ namespace TalmeTro.Tests
 
         public static void Setze(object o, string name, object wert)
         {
-            Type t = o as Type ?? o.GetType();
-            t.GetField(name, Alle).SetValue(o is Type ? null : o, wert);
+            FeldInfo(o as Type ?? o.GetType(), name).SetValue(o is Type ? null : o, wert);
         }
 
         /// <summary>Ein Feld von Form1.ttEinstellungen setzen (die Struktur wird zurückgeschrieben).</summary>
@@ -64,13 +70,25 @@ namespace TalmeTro.Tests
             return (T)e.GetType().GetField(name).GetValue(e);
         }
 
+        static Exception offen;
+
         public static object Rufe(object o, string name, params object[] args)
         {
-            Type t = o as Type ?? o.GetType();
-            foreach (MethodInfo m in t.GetMethods(Alle))
-                if (m.Name == name && m.GetParameters().Length == args.Length)
-                    return m.Invoke(o is Type ? null : o, args);
-            throw new MissingMethodException(t.Name, name);
+            object ergebnis = RufeOhnePruefung(o, name, args);
+            Exception e = offen;
+            offen = null;
+            if (e != null)
+                throw new Exception("im Dialog: " + e.Message, e);
+            return ergebnis;
+        }
+
+        static object RufeOhnePruefung(object o, string name, object[] args)
+        {
+            for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+                foreach (MethodInfo m in t.GetMethods(Alle))
+                    if (m.Name == name && m.GetParameters().Length == args.Length)
+                        return m.Invoke(o is Type ? null : o, args);
+            throw new MissingMethodException(name);
         }
 
         /// <summary>Ein Click-Ereignis auslösen, wie ein Klick des Benutzers.</summary>
@@ -132,20 +150,44 @@ namespace TalmeTro.Tests
         /// </summary>
         public static void ImDialog<T>(Action<T> aktion) where T : Form
         {
+            ImDialog(f => f is T, f => aktion((T)f));
+        }
+
+        public static void ImDialog(Func<Form, bool> passt, Action<Form> aktion)
+        {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is T && f.Visible)
+                    if (passt(f) && f.Visible)
                     {
                         timer.Stop();
-                        aktion((T)f);
+                        try
+                        {
+                            aktion(f);
+                        }
+                        catch (Exception e)
+                        {
+                            // den Dialog schließen, der Aufrufer wirft den Fehler
+                            offen = e is TargetInvocationException ? e.InnerException : e;
+                            f.Close();
+                        }
                         return;
                     }
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Im Datei-Dialog (Mono) den Namen eingeben und bestätigen.</summary>
+        public static void ImDateiDialog(FileDialog dlg, string pfad)
+        {
+            ImDialog(f => f.GetType().Name == "DialogForm", f =>
+            {
+                Feld<ComboBox>(dlg, "fileNameComboBox").Text = pfad;
+                Rufe(dlg, "OnClickOpenSaveButton", null, EventArgs.Empty);
+            });
         }
 
         /// <summary>Den Code verzögert aus einem anderen Faden senden, während ein Dialog wartet.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -162,6 +163,84 @@ namespace TalmeTro.Tests
                 {
                     Hilfe.Beende(f);
                 }
+            }
+        }
+    }
+}
+
+namespace TalmeTro.Tests
+{
+    public class NachrichtenExportTests
+    {
+        public NachrichtenExportTests()
+        {
+            Hilfe.Aufraeumen();
+            File.WriteAllText(Path.Combine(Hilfe.Ordner, "Anwendungen.ini"), "[1]\nName=Traum\nProgrammdatei=/usr/bin/xev\nParameter=-name &quot;x y&quot;\nKlasse=xev\n");
+            File.WriteAllText(Path.Combine(Hilfe.Ordner, "Nachrichten.ini"),
+                "[1]\nTyp=Anwendung starten\nAnwendung=Traum\nNachricht=0\nTaste=61\nTypNummer=0\n" +
+                "[2]\nTyp=SendMessage\nAnwendung=Traum\nNachricht=273\nWParam=5\nTaste=62\nTypNummer=1\n" +
+                "[3]\nTyp=Tastendruck\nAnwendung=Traum\nNachricht=0\nTaste=63\nFokus=True\nTastenkombination=Control + X\nTypNummer=2\n" +
+                "[5]\nTyp=SendMessage\nAnwendung=Traum\nNachricht=16\nTaste=65\nTypNummer=1\n");
+        }
+
+        [Fact]
+        public void ToolsLiestBisZurErstenLueckeUndDieParameter()
+        {
+            tools.NachrichtenDefinition[] n = tools.LadeNachrichtenDefinitionen(Path.Combine(Hilfe.Ordner, "Nachrichten.ini"));
+            Assert.Equal(new[] { 61, 62, 63 }, Array.ConvertAll(n, d => d.Taste));
+            Assert.Equal("None", n[0].Tastenkombination);
+            Assert.False(n[1].Fokus);
+            Assert.Equal("-name \"x y\"", tools.LadeAnwendungenDefinitionen(Path.Combine(Hilfe.Ordner, "Anwendungen.ini"))[0].Parameter);
+            Assert.Empty(tools.LadeNachrichtenDefinitionen(Path.Combine(Hilfe.Ordner, "fehlt.ini")));
+        }
+
+        [Fact]
+        public void MarkierteZeilenExportierenUndUeberDieVorschauImportieren()
+        {
+            string trm = Path.Combine(Hilfe.Ordner, "Export.trm");
+            Form1 f = Hilfe.Starte();
+            Meldungen m = new Meldungen(DialogResult.Yes);
+            try
+            {
+                int vorschauZeilen = -1;
+                Hilfe.ImDialog<FensternachrichtenEinrichten>(fne =>
+                {
+                    DataGridView tabelle = Hilfe.Feld<DataGridView>(fne, "dgvNachrichten");
+                    tabelle.ClearSelection();
+                    tabelle.Rows[0].Selected = true;
+                    tabelle.Rows[2].Selected = true;
+                    Hilfe.ImDateiDialog(Hilfe.Feld<FileDialog>(fne, "sfdExport"), trm);
+                    Hilfe.Klicke(fne, "btnExport_Click", null);
+
+                    // alles löschen, dann aus der Datei wieder holen
+                    tabelle.SelectAll();
+                    Hilfe.Klicke(fne, "btnZeileLoeschen_Click", null);
+                    Assert.Equal(0, tabelle.Rows.Count);
+                    Hilfe.ImDialog<ImportVorschau>(iv =>
+                    {
+                        vorschauZeilen = Hilfe.Feld<DataGridView>(iv, "dgvImport").Rows.Count;
+                        Hilfe.Klicke(iv, "btnAlleMarkieren_Click", null);
+                        Hilfe.Klicke(iv, "btnImport_Click", null);
+                    });
+                    Hilfe.ImDateiDialog(Hilfe.Feld<FileDialog>(fne, "ofdImport"), trm);
+                    Hilfe.Klicke(fne, "btnImport_Click", null);
+                    Hilfe.Klicke(fne, "btnSpeichern_Click", null);
+                });
+                Hilfe.Klicke(f, "button2_Click_4", null);
+
+                Assert.Equal(2, vorschauZeilen);
+                string alle = string.Join("|", m.Texte);
+                Assert.Contains("Es wurde(n) 2 Nachricht(en) exportiert!", alle);
+                Assert.Contains("Es wurde(n) 2 Nachricht(en) importiert!", alle);
+                tools.NachrichtenDefinition[] n = tools.LadeNachrichtenDefinitionen(Path.Combine(Hilfe.Ordner, "Nachrichten.ini"));
+                // in der Reihenfolge von SelectedRows
+                Assert.Equal(new[] { 61, 63 }, Array.ConvertAll(n, d => d.Taste).OrderBy(x => x));
+                Assert.Equal("Control + X", n.Single(d => d.Taste == 63).Tastenkombination);
+            }
+            finally
+            {
+                m.Dispose();
+                Hilfe.Beende(f);
             }
         }
     }
