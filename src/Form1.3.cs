@@ -262,9 +262,10 @@ namespace TalmeTro {
                 // it can then tell loading apart from user edits.
                 bInitialisiert = true;
                 // Going to the tray is done by reusing the button handler with null arguments. The
-                // handler must therefore not depend on sender or e.
+                // handler must therefore not depend on sender or e. It runs once the window is
+                // shown: Mono hangs when ShowInTaskbar recreates the handle during the first show.
                 if (ttEinstellungen.bStartTray) {
-                    btnTray_Click(null, null);
+                    BeginInvoke(new EventHandler(btnTray_Click), null, null);
                 }
             }
             catch (Exception ex) {
