@@ -47,7 +47,7 @@ namespace TalmeTro
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnAbbrechen;
-            this.ClientSize = new System.Drawing.Size(284, 80);
+            this.ClientSize = new System.Drawing.Size(284, 90);
             this.ControlBox = false;
             this.Controls.Add(this.lblTastendruck);
             this.Controls.Add(this.btnAbbrechen);

@@ -291,14 +291,15 @@ namespace TalmeTro
 
         private void txtTaste_Click(object sender, EventArgs e)
         {
-            // Beim Abbrechen bleibt der bisherige Wert stehen
-            int.TryParse(txtTaste.Text, out iLetzteTaste);
+            // -1: kein Code angekommen (Abbrechen), der bisherige Wert bleibt stehen
+            iLetzteTaste = -1;
 
             ovs.Einblenden();
             formTastendruck.AnzeigenDialog();
             ovs.Ausblenden();
 
-            txtTaste.Text = iLetzteTaste.ToString();
+            if (iLetzteTaste != -1)
+                txtTaste.Text = iLetzteTaste.ToString();
         }
 
         private void btnAnlegen_Click(object sender, EventArgs e)

@@ -17,8 +17,7 @@ namespace TalmeTro.Tests
         [Fact]
         public void UebernehmenSpeichertUndDerNeustartLiestZurueck()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Hilfe.Aktiviere(f);
                 Hilfe.Feld<TextBox>(f, "txtShiftCode").Text = "44";
@@ -27,17 +26,12 @@ namespace TalmeTro.Tests
                 Hilfe.Feld<TextBox>(f, "txtTasteMausHoch").Text = "21";
                 Hilfe.Feld<ComboBox>(f, "cmbOverlayPosition").SelectedItem = "Mitte";
                 Hilfe.Klicke(f, "button2_Click", null);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
             string ini = File.ReadAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"));
             Assert.Contains("Karte=BUDGET_2\n", ini);
             Assert.Contains("ShiftTaste=44\n", ini);
 
-            f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Assert.True(Hilfe.Feld<CheckBox>(f, "chkAktiv").Checked);
                 Assert.NotEqual(IntPtr.Zero, f.IPHWHANDLE);
@@ -46,11 +40,7 @@ namespace TalmeTro.Tests
                 Assert.Equal(300m, Hilfe.Feld<NumericUpDown>(f, "nudVerz").Value);
                 Assert.Equal("21", Hilfe.Feld<TextBox>(f, "txtTasteMausHoch").Text);
                 Assert.Equal("Mitte", Hilfe.Feld<ComboBox>(f, "cmbOverlayPosition").SelectedItem);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
 
         [Fact]
@@ -79,8 +69,7 @@ namespace TalmeTro.Tests
             File.WriteAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"), "[TalmeTro]\nStartTray=True\n");
             using (DvbDream dd = new DvbDream())
             {
-                Form1 f = Hilfe.Starte();
-                try
+                Hilfe.MitForm1(f =>
                 {
                     NotifyIcon symbol = Hilfe.Feld<NotifyIcon>(f, "notifyIcon1");
                     Assert.True(Hilfe.Warte(() => symbol.Visible));
@@ -100,11 +89,7 @@ namespace TalmeTro.Tests
                     Hilfe.Klicke(f, "notifyIcon1_Click", null);
                     Assert.Equal("DDHwnd: " + f.IPDD, Hilfe.Feld<ToolStripMenuItem>(f, "dDHwndToolStripMenuItem").Text);
                     Assert.NotEqual(IntPtr.Zero, f.IPDD);
-                }
-                finally
-                {
-                    Hilfe.Beende(f);
-                }
+                });
             }
         }
 
@@ -113,8 +98,7 @@ namespace TalmeTro.Tests
         {
             const string run = @"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\RUN";
             Registry.CurrentUser.CreateSubKey(run).Close();
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Hilfe.Aktiviere(f);
                 CheckBox autostart = Hilfe.Feld<CheckBox>(f, "chkAutostart");
@@ -122,11 +106,7 @@ namespace TalmeTro.Tests
                 Assert.Equal(Application.ExecutablePath, Registry.CurrentUser.OpenSubKey(run).GetValue("TalmeTro"));
                 autostart.Checked = false;
                 Assert.Null(Registry.CurrentUser.OpenSubKey(run).GetValue("TalmeTro"));
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
     }
 }

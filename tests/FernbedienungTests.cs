@@ -23,8 +23,7 @@ namespace TalmeTro.Tests
         {
             using (DvbDream dd = new DvbDream())
             {
-                Form1 f = Hilfe.Starte();
-                try
+                Hilfe.MitForm1(f =>
                 {
                     Hilfe.Aktiviere(f);
                     string status = Hilfe.Feld<ToolStripStatusLabel>(f, "lblStatus").Text;
@@ -41,19 +40,14 @@ namespace TalmeTro.Tests
                     Hilfe.Feld<CheckBox>(f, "chkAktiv").Checked = false;
                     Assert.StartsWith("HWHandle: 0 ", Hilfe.Feld<ToolStripStatusLabel>(f, "lblStatus").Text);
                     Assert.True(Hilfe.Feld<ComboBox>(f, "cmbKarte").Enabled);
-                }
-                finally
-                {
-                    Hilfe.Beende(f);
-                }
+                });
             }
         }
 
         [Fact]
         public void KarteDieSichNichtOeffnetGibtFehler1UndNimmtAktivZurueck()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 using (Meldungen m = new Meldungen())
                 {
@@ -63,11 +57,7 @@ namespace TalmeTro.Tests
                 Assert.False(Hilfe.Feld<CheckBox>(f, "chkAktiv").Checked);
                 Assert.False(Hilfe.Einstellung<bool>(f, "bAktiv"));
                 Assert.False(Hilfe.Feld<GroupBox>(f, "grpShift").Enabled);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
     
         [Fact]
@@ -75,14 +65,14 @@ namespace TalmeTro.Tests
         {
             using (DvbDream dd = new DvbDream())
             {
-                Form1 f = Hilfe.Starte();
-                try
+                Hilfe.MitForm1(f =>
                 {
                     Hilfe.Aktiviere(f);
                     Button testen = Hilfe.Feld<Button>(f, "btnTesten");
                     Hilfe.Klicke(f, "btnTesten_Click", testen);
                     Assert.Equal("Test beenden", testen.Text);
-                    Hilfe.Taste(42);
+                    // nur die unteren 8 Bit sind der Tastencode
+                    Hilfe.Taste(256 + 42);
                     Assert.True(Hilfe.Warte(() => Hilfe.Feld<TextBox>(f, "txtTestcode").Text == "42"));
 
                     Hilfe.Klicke(f, "btnTesten_Click", testen);
@@ -90,19 +80,14 @@ namespace TalmeTro.Tests
                     Hilfe.Taste(43);
                     Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 43"));
                     Assert.DoesNotContain("message 0x0543 wParam 0 lParam 42", dd.Zeilen);
-                }
-                finally
-                {
-                    Hilfe.Beende(f);
-                }
+                });
             }
         }
 
         [Fact]
         public void VerzoegerungVerwirftCodesInnerhalbDerZeit()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Hilfe.Aktiviere(f);
                 Hilfe.Feld<NumericUpDown>(f, "nudVerz").Value = 1000;
@@ -119,19 +104,14 @@ namespace TalmeTro.Tests
                 Hilfe.Pause(900);
                 Hilfe.Taste(7);
                 Assert.True(Hilfe.Warte(() => code.Text == "7"));
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
 
         [Fact]
         public void VerzoegerungGiltAuchWennAktivErstSpaeterEingeschaltetWird()
         {
             File.WriteAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"), "[TalmeTro]\nVerzAktiv=True\nVerz=1000\n");
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Hilfe.Aktiviere(f);
                 Hilfe.Klicke(f, "btnTesten_Click", null);
@@ -141,11 +121,7 @@ namespace TalmeTro.Tests
                 Assert.True(Hilfe.Warte(() => Hilfe.Feld<TextBox>(f, "txtTestcode").Text == "5"));
                 Hilfe.Pause(300);
                 Assert.Equal("5", Hilfe.Feld<TextBox>(f, "txtTestcode").Text);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
 
         [Fact]
@@ -153,8 +129,7 @@ namespace TalmeTro.Tests
         {
             using (DvbDream dd = new DvbDream())
             {
-                Form1 f = Hilfe.Starte();
-                try
+                Hilfe.MitForm1(f =>
                 {
                     Hilfe.Aktiviere(f);
                     Hilfe.Feld<CheckBox>(f, "chkShiftAktiv").Checked = true;
@@ -169,11 +144,7 @@ namespace TalmeTro.Tests
                     Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 13"));
                     // die Shifttaste selbst geht nicht weiter
                     Assert.DoesNotContain("message 0x0543 wParam 0 lParam 50", dd.Zeilen);
-                }
-                finally
-                {
-                    Hilfe.Beende(f);
-                }
+                });
             }
         }
 
@@ -208,8 +179,7 @@ namespace TalmeTro.Tests
         [Fact]
         public void MaustastenBewegenDenZeigerMitWachsenderSchrittweite()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Hilfe.Aktiviere(f);
                 Hilfe.Feld<CheckBox>(f, "chkMaussteuerungAktiv").Checked = true;
@@ -243,18 +213,13 @@ namespace TalmeTro.Tests
                 Hilfe.Taste(22);
                 Hilfe.Pause(300);
                 Assert.Equal(x, Cursor.Position.X);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
 
         [Fact]
         public void TasteLernenFuelltDasFeldUndAbbrechenLaesstEsStehen()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Hilfe.Aktiviere(f);
                 TextBox shift = Hilfe.Feld<TextBox>(f, "txtShiftCode");
@@ -277,11 +242,7 @@ namespace TalmeTro.Tests
                 t.Start();
                 Hilfe.Klicke(f, "txtMausTaste_Click", rechts);
                 Assert.Equal("9", rechts.Text);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
     }
 }

@@ -125,6 +125,20 @@ namespace TalmeTro.Tests
             return f;
         }
 
+        /// <summary>Form1 starten, den Test darauf ausführen und Form1 wieder schließen.</summary>
+        public static void MitForm1(Action<Form1> test)
+        {
+            Form1 f = Starte();
+            try
+            {
+                test(f);
+            }
+            finally
+            {
+                Beende(f);
+            }
+        }
+
         /// <summary>Schließt Form1 ohne Rückfrage und gibt die Karte frei.</summary>
         public static void Beende(Form1 f)
         {

@@ -76,8 +76,7 @@ namespace TalmeTro.Tests
         [Fact]
         public void EditorenSchreibenWasToolsLiest()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 RichteEin(f);
                 tools.AnwendungenDefinition[] a = tools.LadeAnwendungenDefinitionen(Path.Combine(Hilfe.Ordner, "Anwendungen.ini"));
@@ -99,11 +98,7 @@ namespace TalmeTro.Tests
                 Assert.True(n[2].Fokus);
                 // Form1 hat beide Dateien nach dem Schließen neu geladen
                 Assert.Equal(3, Hilfe.Feld<Array>(f, "ndef").Length);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
 
         [Fact]
@@ -143,8 +138,7 @@ namespace TalmeTro.Tests
         {
             using (DvbDream dd = new DvbDream())
             {
-                Form1 f = Hilfe.Starte();
-                try
+                Hilfe.MitForm1(f =>
                 {
                     Hilfe.Aktiviere(f);
                     Hilfe.Feld<CheckBox>(f, "chkNachrichtenAktiv").Checked = true;
@@ -158,11 +152,7 @@ namespace TalmeTro.Tests
                     Assert.True(dd.Empfaengt("key Control+x"));
                     // Nachrichtentasten gehen nicht an DVB Dream weiter
                     Assert.DoesNotContain("message 0x0543 wParam 0 lParam 62", dd.Zeilen);
-                }
-                finally
-                {
-                    Hilfe.Beende(f);
-                }
+                });
             }
         }
     }

@@ -16,8 +16,7 @@ namespace TalmeTro.Tests
         [Fact]
         public void EnglischUebersetztFensterUndDialogeUndBleibtNachNeustart()
         {
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Assert.Equal("Allgemein", Hilfe.Feld<TabPage>(f, "tabAllgemein").Text);
                 Assert.Equal("Index:", Hilfe.Feld<Label>(f, "label7").Text);
@@ -52,22 +51,13 @@ namespace TalmeTro.Tests
                 Assert.Equal("Press a key on the remote control...|Cancel|", tastendruck);
 
                 Hilfe.Klicke(f, "button2_Click", null);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
 
-            f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Assert.Equal("English", Hilfe.Feld<ComboBox>(f, "cmbSprache").SelectedItem);
                 Assert.Equal("Delay", Hilfe.Feld<TabPage>(f, "tabVerz").Text);
-            }
-            finally
-            {
-                Hilfe.Beende(f);
-            }
+            });
         }
 
         [Fact]

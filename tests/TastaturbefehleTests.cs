@@ -33,8 +33,7 @@ namespace TalmeTro.Tests
         {
             using (DvbDream dd = new DvbDream())
             {
-                Form1 f = Hilfe.Starte();
-                try
+                Hilfe.MitForm1(f =>
                 {
                     Hilfe.Aktiviere(f);
                     Hilfe.Feld<CheckBox>(f, "chkTastaturBefehleAktiv").Checked = true;
@@ -72,11 +71,7 @@ namespace TalmeTro.Tests
                     Hilfe.Taste(12);
                     Assert.True(dd.Empfaengt("key Control+c"));
                     Assert.DoesNotContain("message 0x0543 wParam 0 lParam 12", dd.Zeilen);
-                }
-                finally
-                {
-                    Hilfe.Beende(f);
-                }
+                });
             }
         }
 
@@ -85,8 +80,7 @@ namespace TalmeTro.Tests
         {
             File.WriteAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini"),
                 "[TalmeTro]\nz1=Control + C;12;a\nz2=F5;13;b\nz3=Shift, Alt + X;14;c\n");
-            Form1 f = Hilfe.Starte();
-            try
+            Hilfe.MitForm1(f =>
             {
                 Assert.Equal(new[] { 12, 13, 14 }, Hilfe.Einstellung<int[]>(f, "iTastaturBefehleTasten"));
                 Assert.Equal(Keys.Shift | Keys.Alt, Hilfe.Einstellung<Keys[]>(f, "sTastaturBefehleMod")[2]);
@@ -114,11 +108,20 @@ namespace TalmeTro.Tests
                     File.ReadAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini")));
                 // Form1 liest die Tabelle beim Schließen des Editors neu
                 Assert.Equal(new[] { 13, 14 }, Hilfe.Einstellung<int[]>(f, "iTastaturBefehleTasten"));
-            }
-            finally
+            });
+        }
+    
+        [Fact]
+        public void LadenEndetAnDerErstenLueckeUndUeberspringtFehlerhafteZeilen()
+        {
+            File.WriteAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini"),
+                "[TalmeTro]\nz1=Control + C;12\nz2=Unbekannt;13\nz3=F5;14\nz5=F6;15\n");
+            Hilfe.MitForm1(f =>
             {
-                Hilfe.Beende(f);
-            }
+                Assert.Equal(new[] { 12, 0, 14 }, Hilfe.Einstellung<int[]>(f, "iTastaturBefehleTasten"));
+                Assert.Equal(new[] { Keys.C, Keys.None, Keys.F5 }, Hilfe.Einstellung<Keys[]>(f, "sTastaturBefehle"));
+                Assert.Contains("Unbekannt", File.ReadAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.log")));
+            });
         }
     }
 }
