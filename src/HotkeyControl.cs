@@ -86,14 +86,6 @@ namespace TalmeTro
             ZeigeText();
         }
 
-        /// <summary>
-        /// Auch Tab, Pfeil- und Eingabetasten gehören der Kombination.
-        /// </summary>
-        protected override bool IsInputKey(Keys keyData)
-        {
-            return true;
-        }
-
         #endregion
     }
 }

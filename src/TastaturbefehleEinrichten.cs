@@ -417,7 +417,7 @@ namespace TalmeTro
         /// Löscht die Datei und schreibt die Zeilen als z1, z2, ... ohne Lücke, so wie
         /// Form1.LadeTastaturbefehle sie liest.
         /// </summary>
-        private bool SpeichereDaten()
+        private void SpeichereDaten()
         {
             try
             {
@@ -431,11 +431,9 @@ namespace TalmeTro
                         dgvBefehle.Rows[i].Cells[2].Value.ToString() + ";" +
                         dgvBefehle.Rows[i].Cells[3].Value.ToString());
                 }
-                return true;
             }
             catch
             {
-                return false;
             }
         }
 

@@ -115,7 +115,7 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     return (int)strlen(retVal);
 }
 
-/* a NULL key removes the section, a NULL value removes the key */
+/* replaces the value in place, or adds the key to the section, or adds the section */
 long WritePrivateProfileString(const char *section, const char *key, const char *val,
                                const char *filePath)
 {
@@ -123,7 +123,7 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
     int n, i, imAbschnitt = 0, abschnittGefunden = 0, einfuegen = -1, ersetzt = 0;
     FILE *f;
 
-    if (!section)
+    if (!section || !key || !val)
         return 0;
     pthread_mutex_lock(&sperre);
     datei = pfad(filePath);
@@ -137,18 +137,15 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
     }
     for (i = 0; i < n; i++) {
         if (ist_abschnitt(zeilen[i], NULL)) {
-            if (imAbschnitt && !ersetzt && key && val) {
+            /* the section ends: the new key goes at its end */
+            if (imAbschnitt && !ersetzt) {
                 fprintf(f, "%s=%s\n", key, val);
                 ersetzt = 1;
             }
             imAbschnitt = ist_abschnitt(zeilen[i], section);
             abschnittGefunden |= imAbschnitt;
-            if (imAbschnitt && !key)
-                continue;
-        } else if (imAbschnitt && !key) {
-            continue;
         } else if (imAbschnitt && ist_schluessel(zeilen[i], key, &wert)) {
-            if (val && !ersetzt)
+            if (!ersetzt)
                 fprintf(f, "%s=%s\n", key, val);
             ersetzt = 1;
             continue;
@@ -158,21 +155,18 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
                 einfuegen = i;
             continue;
         }
-        if (einfuegen >= 0) {
-            for (; einfuegen < i; einfuegen++)
-                fputs("\n", f);
-            einfuegen = -1;
-        }
+        for (; einfuegen >= 0 && einfuegen < i; einfuegen++)
+            fputs("\n", f);
+        einfuegen = -1;
         fprintf(f, "%s\n", zeilen[i]);
     }
-    if (key && val && !ersetzt) {
+    if (!ersetzt) {
         if (!abschnittGefunden)
             fprintf(f, "[%s]\n", section);
         fprintf(f, "%s=%s\n", key, val);
     }
-    if (einfuegen >= 0)
-        for (; einfuegen < n; einfuegen++)
-            fputs("\n", f);
+    for (; einfuegen >= 0 && einfuegen < n; einfuegen++)
+        fputs("\n", f);
     fclose(f);
     frei(zeilen, n);
     free(datei);

@@ -17,7 +17,7 @@
 
 typedef void (*CallbackDef)(int32_t Context, uint32_t *Buf);
 
-enum { RET_SUCCESS = 0, RET_ERROR_HANDLE = 3, RET_IR_ALREADY_OPENED = 6, RET_IR_NOT_OPENED = 7, RET_ERROR = 14 };
+enum { RET_SUCCESS = 0, RET_ERROR_HANDLE = 3, RET_IR_ALREADY_OPENED = 6, RET_ERROR = 14 };
 
 struct karte {
     int offen;                 /* IR is open */

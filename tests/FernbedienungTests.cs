@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -223,13 +222,13 @@ namespace TalmeTro.Tests
             {
                 Hilfe.Aktiviere(f);
                 TextBox shift = Hilfe.Feld<TextBox>(f, "txtShiftCode");
-                new Thread(() => { Thread.Sleep(700); Hilfe.Taste(77); }).Start();
+                Hilfe.TasteSpaeter(77);
                 Hilfe.Klicke(f, "btnShiftLernen_Click", shift);
                 Assert.True(Hilfe.Warte(() => shift.Text == "77"));
                 Assert.Equal(77, Hilfe.Einstellung<int>(f, "iShiftTaste"));
 
                 TextBox hoch = Hilfe.Feld<TextBox>(f, "txtTasteMausHoch");
-                new Thread(() => { Thread.Sleep(700); Hilfe.Taste(31); }).Start();
+                Hilfe.TasteSpaeter(31);
                 Hilfe.Klicke(f, "txtMausTaste_Click", hoch);
                 Assert.Equal("31", hoch.Text);
 

@@ -284,11 +284,6 @@ namespace TalmeTro.Tests
             return Hilfe.Warte(() => Zeilen.Contains(zeile), ms);
         }
 
-        public bool Beendet(int ms = 5000)
-        {
-            return Hilfe.Warte(() => p.HasExited, ms);
-        }
-
         public void Dispose()
         {
             if (!p.HasExited)
