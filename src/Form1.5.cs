@@ -304,6 +304,7 @@ namespace TalmeTro
                 {
 
                     EnableTextTimer(false);
+                    EnableUhrTimer(false);
                     ZeigeD3DOverlay(sText1+"\n"+sText2);
                     EnableTextTimer(true);
     
@@ -922,6 +923,7 @@ namespace TalmeTro
             ovs.Einblenden();
             formTastendruck.AnzeigenDialog();
             ovs.Ausblenden();
+            bShiftLernen = false;
         }
 
         private void SchliesseFormTastendruck()
@@ -1036,6 +1038,7 @@ namespace TalmeTro
             ovs.Einblenden();
             formTastendruck.AnzeigenDialog();
             ovs.Ausblenden();
+            bDDStartenLernen = false;
         }
 
         private void button2_Click_1(object sender, EventArgs e)

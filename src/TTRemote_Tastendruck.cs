@@ -72,6 +72,17 @@ namespace TalmeTro
             this.ShowDialog();
         }
 
+        /// <summary>
+        /// Hide() beendet auch die modale Anzeige: Mono gibt die anderen Fenster erst frei, wenn
+        /// DialogResult gesetzt ist.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!this.Visible && this.Modal)
+                this.DialogResult = DialogResult.Cancel;
+        }
+
         private void btnAbbrechen_Click(object sender, EventArgs e)
         {
             this.Hide();

@@ -226,6 +226,8 @@ namespace TalmeTro.Tests
                 Hilfe.Klicke(f, "btnShiftLernen_Click", shift);
                 Assert.True(Hilfe.Warte(() => shift.Text == "77"));
                 Assert.Equal(77, Hilfe.Einstellung<int>(f, "iShiftTaste"));
+                // das Fenster bleibt bedienbar
+                Assert.True(f.Enabled);
 
                 TextBox hoch = Hilfe.Feld<TextBox>(f, "txtTasteMausHoch");
                 Hilfe.TasteSpaeter(31);
@@ -242,6 +244,34 @@ namespace TalmeTro.Tests
                 Hilfe.Klicke(f, "txtMausTaste_Click", rechts);
                 Assert.Equal("9", rechts.Text);
             });
+        }
+
+        static void AbbrechenImTastendruck(Form1 f)
+        {
+            Hilfe.ImDialog<TTRemote_Tastendruck>(d => { foreach (Control c in d.Controls) if (c is Button) ((Button)c).PerformClick(); });
+        }
+
+        [Fact]
+        public void AbbrechenBeimLernenVonShiftUndDvbDreamTasteLaesstDenNaechstenCodeWeiter()
+        {
+            using (DvbDream dd = new DvbDream())
+            {
+                Hilfe.MitForm1(f =>
+                {
+                    Hilfe.Aktiviere(f);
+                    AbbrechenImTastendruck(f);
+                    Hilfe.Klicke(f, "btnShiftLernen_Click", null);
+                    Hilfe.Taste(50);
+                    Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 50"));
+                    Assert.Equal("0", Hilfe.Feld<TextBox>(f, "txtShiftCode").Text);
+
+                    AbbrechenImTastendruck(f);
+                    Hilfe.Klicke(f, "button1_Click_2", null);
+                    Hilfe.Taste(51);
+                    Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 51"));
+                    Assert.Equal("0", Hilfe.Feld<TextBox>(f, "txtDDStart").Text);
+                });
+            }
         }
     }
 }

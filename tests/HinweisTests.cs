@@ -74,8 +74,14 @@ namespace TalmeTro.Tests
                 Hilfe.Taste(50);
                 Hilfe.Taste(71);
                 Assert.True(Hilfe.Warte(() => DateTime.TryParse((string)Hilfe.Feld(wrapper, "_OverlayText"), out DateTime zeit)));
+                // der Status nach der Uhr bleibt stehen: die Uhr läuft nicht weiter
+                Hilfe.Feld<NumericUpDown>(f, "nudOverlayAnzeigedauer").Value = 3;
+                Hilfe.Taste(70);
+                Assert.True(Hilfe.Warte(() => (string)Hilfe.Feld(wrapper, "_OverlayText") == "Shift inaktiv\nMaussteuerung inaktiv"));
+                Hilfe.Pause(1500);
+                Assert.Equal("Shift inaktiv\nMaussteuerung inaktiv", Hilfe.Feld(wrapper, "_OverlayText"));
                 // nach der Anzeigedauer geschlossen
-                Assert.True(Hilfe.Warte(() => fenster() == null, 3000));
+                Assert.True(Hilfe.Warte(() => fenster() == null, 4000));
             }
             finally
             {

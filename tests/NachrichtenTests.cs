@@ -19,12 +19,15 @@ namespace TalmeTro.Tests
             get { return Path.Combine(Hilfe.Stubs, "dvbdream"); }
         }
 
-        /// <summary>Im Nachrichtenfenster eine Zeile anlegen.</summary>
+        /// <summary>Im Nachrichtenfenster eine Zeile anlegen, die Taste von der Fernbedienung gelernt.</summary>
         static void Zeile(FensternachrichtenEinrichten fne, int typ, string taste, Action eingaben)
         {
             Hilfe.Feld<ComboBox>(fne, "cmbTyp").SelectedIndex = typ;
             eingaben();
-            Hilfe.Feld<TextBox>(fne, "txtTaste").Text = taste;
+            // die Taste von der Fernbedienung lernen
+            Hilfe.TasteSpaeter(int.Parse(taste));
+            Hilfe.Klicke(fne, "txtTaste_Click", Hilfe.Feld<TextBox>(fne, "txtTaste"));
+            Assert.Equal(taste, Hilfe.Feld<TextBox>(fne, "txtTaste").Text);
             Hilfe.Klicke(fne, "btnAnlegen_Click", null);
         }
 
@@ -34,6 +37,7 @@ namespace TalmeTro.Tests
         /// </summary>
         static void RichteEin(Form1 f)
         {
+            bool bedienbar = false;
             Hilfe.ImDialog<FensternachrichtenEinrichten>(fne =>
             {
                 Hilfe.ImDialog<AnwendungenEinrichten>(ae =>
@@ -47,6 +51,8 @@ namespace TalmeTro.Tests
                 Hilfe.Klicke(fne, "btnAnwendungenEinrichten_Click", null);
 
                 Zeile(fne, 0, "61", () => { });
+                // nach der gelernten Taste bleibt das Fenster bedienbar
+                bedienbar = fne.Enabled;
                 Zeile(fne, 1, "62", () =>
                 {
                     // die Nachricht aus der Liste von NachrichtSuchen (Doppelklick auf Nachricht)
@@ -71,6 +77,7 @@ namespace TalmeTro.Tests
                 Hilfe.Klicke(fne, "btnSpeichern_Click", null);
             });
             Hilfe.Klicke(f, "button2_Click_4", null);
+            Assert.True(bedienbar);
         }
 
         [Fact]
@@ -78,6 +85,7 @@ namespace TalmeTro.Tests
         {
             Hilfe.MitForm1(f =>
             {
+                Hilfe.Aktiviere(f);
                 RichteEin(f);
                 tools.AnwendungenDefinition[] a = tools.LadeAnwendungenDefinitionen(Path.Combine(Hilfe.Ordner, "Anwendungen.ini"));
                 Assert.Single(a);

@@ -41,10 +41,13 @@ namespace TalmeTro.Tests
 
                     DataGridView tabelle = null;
                     Meldungen m = null;
+                    bool bedienbar = false;
                     Hilfe.ImDialog<TastaturbefehleEinrichten>(ed =>
                     {
                         tabelle = Hilfe.Feld<DataGridView>(ed, "dgvBefehle");
                         Anlegen(ed, "C", true, 12, "Kopieren");
+                        // nach der gelernten Taste bleibt der Editor bedienbar
+                        bedienbar = ed.Enabled;
                         // dieselbe Taste ein zweites Mal wird abgewiesen
                         m = new Meldungen();
                         Anlegen(ed, "D", false, 12, "");
@@ -53,6 +56,7 @@ namespace TalmeTro.Tests
                     });
                     Hilfe.Klicke(f, "btnBefehleEinrichten_Click", null);
 
+                    Assert.True(bedienbar);
                     Assert.Equal(1, tabelle.Rows.Count);
                     Assert.Contains("Taste ist bereits vorhanden!", string.Join("|", m.Texte));
                     Assert.Equal("[TalmeTro]\nz1=Control + C;12;Kopieren\n",
