@@ -325,13 +325,18 @@ namespace TalmeTro {
             GetWindowThreadProcessId(hwnd, out iPID);
             System.Text.StringBuilder sb = new System.Text.StringBuilder(256);
             GetWindowText(hwnd, sb, sb.Capacity);
-            // GetProcessById throws if the process has ended since the window was listed. The
-            // exception is not caught here.
-            Process p = Process.GetProcessById((int)iPID);
+            // GetProcessById throws if the window or its process has gone since the window was
+            // listed; such a window is no match and the search goes on.
+            string sProzess;
+            try {
+                sProzess = Process.GetProcessById((int)iPID).ProcessName;
+            } catch {
+                sProzess = "";
+            }
             // A window counts only when both its owning process is named "dvbdream" and its title
             // starts with "DVB Dream v". The non-short-circuit & means the title test runs even
             // when the process name already differs.
-            if (p.ProcessName == "dvbdream" & sb.ToString().StartsWith("DVB Dream v")) {
+            if (sProzess == "dvbdream" & sb.ToString().StartsWith("DVB Dream v")) {
                 // A match stores the handle in the static field directly rather than through IPDD,
                 // so AktualisiereStatus is not called from inside the callback.
                 ipDD = hwnd;

@@ -718,7 +718,7 @@ namespace TalmeTro
         /// EnumWindows callback: returning 0 stops the enumeration at the first window that belongs
         /// to wmplayer and whose title starts with "Windows Media Player". Every other window
         /// resets ipWMPHWND to zero, so after a full pass without a match it stays zero.
-        /// GetProcessById throws if the process ended in the meantime.
+        /// A window whose process has ended in the meantime (GetProcessById throws) is no match.
         /// </summary>
         public static int EnumWMPFenster(IntPtr hwnd, int lParam)
         {
@@ -726,8 +726,10 @@ namespace TalmeTro
             GetWindowThreadProcessId(hwnd, out v);
             StringBuilder sb = new StringBuilder(256);
             GetWindowText(hwnd, sb, sb.Capacity);
-            Process prc = Process.GetProcessById((int)v);
-            if (prc.ProcessName == "wmplayer" & sb.ToString().StartsWith("Windows Media Player"))
+            string sProzess;
+            try { sProzess = Process.GetProcessById((int)v).ProcessName; }
+            catch { sProzess = ""; }
+            if (sProzess == "wmplayer" & sb.ToString().StartsWith("Windows Media Player"))
             {
                 ipWMPHWND = hwnd;
                 return 0;
@@ -740,8 +742,9 @@ namespace TalmeTro
         }
         /// <summary>
         /// Same pattern for the program in sEnumFensterProgramm and the title prefix in
-        /// sEnumFensterText. MainModule throws for processes that cannot be accessed; those are
-        /// treated as no match and the enumeration goes on.
+        /// sEnumFensterText. GetProcessById throws for a process that has ended and MainModule for
+        /// processes that cannot be accessed; those are treated as no match and the enumeration
+        /// goes on.
         /// </summary>
         public static int EnumFenster(IntPtr hwnd, int lParam)
         {
@@ -753,10 +756,9 @@ namespace TalmeTro
 
             GetWindowText(hwnd, sb, sb.Capacity);
 
-            Process prc = Process.GetProcessById((int)v);
-
             try
             {
+                Process prc = Process.GetProcessById((int)v);
                 if (prc.MainModule.FileName == sEnumFensterProgramm & sb.ToString().StartsWith(sEnumFensterText))
                 {
                     ipEnumFenster = hwnd;

@@ -60,6 +60,28 @@ namespace TalmeTro.Tests
         }
     
         [Fact]
+        public void FensterDasWaehrendDerSucheVerschwindetIstKeinTreffer()
+        {
+            Hilfe.MitForm1(f =>
+            {
+                Func<IntPtr> suche = () => { Hilfe.Rufe(f, "tmEnumWindows_Tick", null, null); return f.IPDD; };
+                IntPtr hwnd;
+                using (DvbDream dd = new DvbDream())
+                {
+                    Assert.True(Hilfe.Warte(() => suche() != IntPtr.Zero));
+                    hwnd = f.IPDD;
+                }
+                Assert.True(Hilfe.Warte(() => suche() == IntPtr.Zero));
+
+                // das Fenster aus der Liste ist weg, wenn der Rückruf es prüft: kein Treffer,
+                // die Suche geht weiter
+                Assert.Equal(1, Form1.EWCallBack(hwnd, 0));
+                Assert.Equal(1, Form1.EnumWMPFenster(hwnd, 0));
+                Assert.Equal(1, Form1.EnumFenster(hwnd, 0));
+            });
+        }
+
+        [Fact]
         public void TestmodusZeigtJedenCodeUndLeitetNichtsWeiter()
         {
             using (DvbDream dd = new DvbDream())
