@@ -136,6 +136,10 @@ namespace TalmeTro {
         /// the message and application definitions, and finally the controls are filled.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e) {
+            // Mono raises Load again when the handle is recreated (ShowInTaskbar, tray); the form
+            // is loaded once, as on Windows.
+            if (bInitialisiert)
+                return;
             try {
                 icAktiv = Properties.Resources.tt_16x16_green;
                 icInaktiv = Properties.Resources.tt_16x16_red;

@@ -532,14 +532,18 @@ namespace TalmeTro
         /// If the chosen language cannot be loaded, German is loaded and selected instead. Setting
         /// SelectedItem raises this handler again, so a failing German file triggers one more
         /// attempt. ttEinstellungen.sSprache keeps the failed name, because the fallback does not
-        /// overwrite it.
+        /// overwrite it. A changed language file (error 7) ends the program: the language is not
+        /// stored and nothing else is loaded.
         /// </summary>
         private void cmbSprache_SelectedIndexChanged(object sender, EventArgs e)
         {
             string strSprache = cmbSprache.SelectedItem.ToString();
+            bool bGeladen = SpracheEinstellen(strSprache);
+            if (bSprachdateiGeaendert)
+                return;
             ttEinstellungen.sSprache = strSprache;
 
-            if(!SpracheEinstellen(ttEinstellungen.sSprache))
+            if(!bGeladen)
             {
                 SpracheEinstellen("Deutsch");
                 cmbSprache.SelectedItem = "Deutsch";

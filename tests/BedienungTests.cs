@@ -66,7 +66,7 @@ namespace TalmeTro.Tests
         [Fact]
         public void TrayZeigtSymbolUndMenueNachZustand()
         {
-            File.WriteAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"), "[TalmeTro]\nStartTray=True\n");
+            File.WriteAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"), "[TalmeTro]\nStartTray=True\nTimerInterval=5000\n");
             using (DvbDream dd = new DvbDream())
             {
                 Hilfe.MitForm1(f =>
@@ -77,7 +77,9 @@ namespace TalmeTro.Tests
                     Assert.Same(Hilfe.Feld(f, "icInaktiv"), symbol.Icon);
                     Assert.Equal("Status: inaktiv", Hilfe.Feld<ToolStripMenuItem>(f, "statusToolStripMenuItem").Text);
 
+                    // wiederhergestellt bleibt das Fenster, auch mit "Im Tray-Modus starten"
                     Hilfe.Klicke(f, "wiederherstellenToolStripMenuItem_Click", null);
+                    Hilfe.Pause(500);
                     Assert.False(symbol.Visible);
                     Assert.True(f.ShowInTaskbar);
 
@@ -89,6 +91,19 @@ namespace TalmeTro.Tests
                     Hilfe.Klicke(f, "notifyIcon1_Click", null);
                     Assert.Equal("DDHwnd: " + f.IPDD, Hilfe.Feld<ToolStripMenuItem>(f, "dDHwndToolStripMenuItem").Text);
                     Assert.NotEqual(IntPtr.Zero, f.IPDD);
+
+                    // nach Wiederherstellen ist die Karte noch an und leitet weiter, die Änderung
+                    // ist nicht verloren
+                    Hilfe.Klicke(f, "wiederherstellenToolStripMenuItem_Click", null);
+                    Hilfe.Pause(500);
+                    Assert.True(Hilfe.Feld<CheckBox>(f, "chkAktiv").Checked);
+                    Hilfe.Taste(14);
+                    Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 14"));
+                    using (Meldungen m = new Meldungen(DialogResult.Cancel))
+                    {
+                        f.Close();
+                        Assert.Contains("Änderungen vor dem Beenden speichern?", string.Join("|", m.Texte));
+                    }
                 });
             }
         }

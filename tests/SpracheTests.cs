@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,31 +61,26 @@ namespace TalmeTro.Tests
             });
         }
 
-        [Fact]
-        public void VeraenderteSprachdateiGibtFehler7UndBeendet()
+        /// <summary>
+        /// Form1 in einem eigenen Faden starten (Application.Exit beendet dessen
+        /// Nachrichtenschleife), die Aktion ausführen; liefert alle Meldungen.
+        /// </summary>
+        static List<string> ImEigenenFaden(Action<Form1> aktion, out Form1 form)
         {
-            string datei = Path.Combine(Hilfe.Ordner, "English.lng");
-            byte[] original = File.ReadAllBytes(datei);
-            byte[] geaendert = (byte[])original.Clone();
-            geaendert[geaendert.Length - 2] ^= 1;
-            File.WriteAllBytes(datei, geaendert);
             Exception fehler = null;
-            string meldungen = null;
-            bool offen = true;
-            // Application.Exit beendet die Nachrichtenschleife: in einem eigenen Faden
+            List<string> texte = null;
+            Form1 f = null;
             Thread faden = new Thread(() =>
             {
                 try
                 {
-                    Form1 f = Hilfe.Starte();
                     using (Meldungen m = new Meldungen())
                     {
-                        Hilfe.Feld<ComboBox>(f, "cmbSprache").SelectedItem = "English";
+                        f = Hilfe.Starte();
+                        aktion(f);
                         Hilfe.Pause(500);
-                        meldungen = string.Join("|", m.Texte);
+                        texte = m.Texte;
                     }
-                    offen = !f.IsDisposed && f.Visible;
-                    Hilfe.Beende(f);
                 }
                 catch (Exception e)
                 {
@@ -94,11 +90,40 @@ namespace TalmeTro.Tests
             faden.SetApartmentState(ApartmentState.STA);
             faden.Start();
             faden.Join();
-            File.WriteAllBytes(datei, original);
-
             Assert.Null(fehler);
-            Assert.Contains("Code: 7", meldungen);
-            Assert.False(offen);
+            form = f;
+            return texte;
+        }
+
+        [Fact]
+        public void VeraenderteSprachdateiGibtFehler7UndBeendet()
+        {
+            string datei = Path.Combine(Hilfe.Ordner, "English.lng");
+            string ini = Path.Combine(Hilfe.Ordner, "TalmeTro.ini");
+            byte[] original = File.ReadAllBytes(datei);
+            byte[] geaendert = (byte[])original.Clone();
+            geaendert[geaendert.Length - 2] ^= 1;
+            File.WriteAllBytes(datei, geaendert);
+            try
+            {
+                // in der Auswahl: nur Fehler 7, keine Frage nach dem Speichern, kein Fehler 6
+                File.WriteAllText(ini, "[TalmeTro]\nTimerInterval=5000\n");
+                Form1 f;
+                List<string> texte = ImEigenenFaden(form => Hilfe.Feld<ComboBox>(form, "cmbSprache").SelectedItem = "English", out f);
+                Assert.Contains("Code: 7", Assert.Single(texte));
+                Assert.False(!f.IsDisposed && f.Visible);
+                Assert.Equal("Deutsch", Hilfe.Einstellung<string>(f, "sSprache"));
+
+                // beim Start mit der gespeicherten Sprache ebenso
+                File.WriteAllText(ini, "[TalmeTro]\nTimerInterval=5000\nSprache=English\n");
+                texte = ImEigenenFaden(form => { }, out f);
+                Assert.Contains("Code: 7", Assert.Single(texte));
+                Assert.False(!f.IsDisposed && f.Visible);
+            }
+            finally
+            {
+                File.WriteAllBytes(datei, original);
+            }
         }
     }
 }
