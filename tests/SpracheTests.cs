@@ -90,6 +90,16 @@ namespace TalmeTro.Tests
             faden.SetApartmentState(ApartmentState.STA);
             faden.Start();
             faden.Join();
+            // Monos WM_QUIT aus Application.Exit landet in der Nachrichtenschlange dieses Fadens:
+            // eine kurze modale Schleife holt es ab, sonst beendet es den nächsten Dialog
+            using (Form leer = new Form())
+            {
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer() { Interval = 1000 };
+                t.Tick += delegate { t.Stop(); leer.Close(); };
+                t.Start();
+                leer.ShowDialog();
+                t.Dispose();
+            }
             Assert.Null(fehler);
             form = f;
             return texte;
