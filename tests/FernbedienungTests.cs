@@ -268,7 +268,7 @@ namespace TalmeTro.Tests
             });
         }
 
-        static void AbbrechenImTastendruck(Form1 f)
+        static void AbbrechenImTastendruck()
         {
             Hilfe.ImDialog<TTRemote_Tastendruck>(d => { foreach (Control c in d.Controls) if (c is Button) ((Button)c).PerformClick(); });
         }
@@ -281,13 +281,13 @@ namespace TalmeTro.Tests
                 Hilfe.MitForm1(f =>
                 {
                     Hilfe.Aktiviere(f);
-                    AbbrechenImTastendruck(f);
+                    AbbrechenImTastendruck();
                     Hilfe.Klicke(f, "btnShiftLernen_Click", null);
                     Hilfe.Taste(50);
                     Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 50"));
                     Assert.Equal("0", Hilfe.Feld<TextBox>(f, "txtShiftCode").Text);
 
-                    AbbrechenImTastendruck(f);
+                    AbbrechenImTastendruck();
                     Hilfe.Klicke(f, "button1_Click_2", null);
                     Hilfe.Taste(51);
                     Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 51"));

@@ -121,14 +121,14 @@ namespace TalmeTro.Tests
                 Form1 f;
                 List<string> texte = ImEigenenFaden(form => Hilfe.Feld<ComboBox>(form, "cmbSprache").SelectedItem = "English", out f);
                 Assert.Contains("Code: 7", Assert.Single(texte));
-                Assert.False(!f.IsDisposed && f.Visible);
+                Assert.True(f.IsDisposed || !f.Visible);
                 Assert.Equal("Deutsch", Hilfe.Einstellung<string>(f, "sSprache"));
 
                 // beim Start mit der gespeicherten Sprache ebenso
                 File.WriteAllText(ini, "[TalmeTro]\nTimerInterval=5000\nSprache=English\n");
                 texte = ImEigenenFaden(form => { }, out f);
                 Assert.Contains("Code: 7", Assert.Single(texte));
-                Assert.False(!f.IsDisposed && f.Visible);
+                Assert.True(f.IsDisposed || !f.Visible);
             }
             finally
             {
