@@ -272,9 +272,9 @@ namespace TalmeTro
 
         private void btnSpeichern_Click(object sender, System.EventArgs e)
         {
-            // The window closes even when saving fails, because the result is ignored.
-            SpeichereDaten();
-            this.Close();
+            // The window closes only when saving worked; otherwise the rows stay in the grid.
+            if (SpeichereDaten())
+                this.Close();
         }
 
         private void dgvAnwendungen_RowEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)

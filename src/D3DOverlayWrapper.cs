@@ -212,12 +212,12 @@ namespace TalmeTro
             SizeF Dim = new SizeF();
 
             // Temporäres (10x10)-Bitmap zur Bestimmung der Grenzen des Textes
-            Bitmap tmpBmp = new Bitmap(10, 10);
-            Graphics g = Graphics.FromImage(tmpBmp);
-            Dim = g.MeasureString(_OverlayText, _OverlayFont);
-            _Breite = (int)Dim.Width;
-            // The casts cut off fractions, and 10 pixels are added for the text offset: a
-            // measurement of 180.6 x 21.3 gives 180 x 31.
+            using (Bitmap tmpBmp = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(tmpBmp))
+                Dim = g.MeasureString(_OverlayText, _OverlayFont);
+            // The casts cut off fractions, and 10 pixels are added to each for the text offset: a
+            // measurement of 180.6 x 21.3 gives 190 x 31.
+            _Breite = ((int)Dim.Width) + 10;
             _Hoehe = ((int)Dim.Height) + 10; 
         }
 
@@ -232,9 +232,10 @@ namespace TalmeTro
             g.Clear(_HGFarbe);
             
             // The text starts half a margin in from the corner, 5,5 with _RAND at 10.
-            g.DrawString(  _OverlayText, 
+            using (SolidBrush b = new SolidBrush(_Textfarbe))
+                g.DrawString(  _OverlayText, 
                                 _OverlayFont, 
-                                new SolidBrush(_Textfarbe), 
+                                b, 
                                 _RAND / 2, 
                                 _RAND / 2);
         }

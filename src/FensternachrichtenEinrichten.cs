@@ -1113,13 +1113,12 @@ namespace TalmeTro
             if (cmbAnwendung.Items.Count == 0)
                 return;
 
-            // erstmal die absoluten No-Gos
-            if (cmbTyp.SelectedIndex == 1 && ((cmbTyp.SelectedItem.ToString() == "") | (cmbAnwendung.SelectedItem.ToString() == "") | (txtNachricht.Text == "") | (txtTaste.Text == "") | (txtTaste.Text == "0")))
+            // A program typed by hand selects no item: nothing to add.
+            if (cmbAnwendung.SelectedItem == null)
                 return;
 
-            // This null check comes after the type-1 check, which already calls
-            // SelectedItem.ToString.
-            if (cmbAnwendung.SelectedItem == null)
+            // erstmal die absoluten No-Gos
+            if (cmbTyp.SelectedIndex == 1 && ((cmbTyp.SelectedItem.ToString() == "") | (cmbAnwendung.SelectedItem.ToString() == "") | (txtNachricht.Text == "") | (txtTaste.Text == "") | (txtTaste.Text == "0")))
                 return;
 
             if (cmbTyp.SelectedIndex == 0 && ((cmbAnwendung.SelectedItem.ToString() == "") | (txtTaste.Text == "") | (txtTaste.Text == "0")))
@@ -1192,9 +1191,9 @@ namespace TalmeTro
         # region private void btnSpeichern_Click(object sender, EventArgs e)
         private void btnSpeichern_Click(object sender, EventArgs e)
         {
-            // alles sichern
-            SpeichereDaten(IniNachrichten, false);
-            this.Close();
+            // alles sichern; schlägt das fehl, bleibt das Fenster mit der Tabelle offen
+            if (SpeichereDaten(IniNachrichten, false) != -1)
+                this.Close();
         }
 
         #endregion
@@ -1381,11 +1380,10 @@ namespace TalmeTro
 
         private void txtLParam_Leave(object sender, EventArgs e)
         {
-            // führende Nullen löschen
+            // führende Nullen löschen; "0" (or "000") stays "0", an empty box stays empty
             TextBox txt = (TextBox)sender;
-            // Trimming "0" leaves an empty string. The saved WParam or LParam can then be empty,
-            // and for the message field the empty text stops btnAnlegen_Click.
-            txt.Text = txt.Text.TrimStart('0');
+            if (txt.Text != "")
+                txt.Text = txt.Text.TrimStart('0').PadLeft(1, '0');
         }
 
         #endregion
@@ -1483,9 +1481,12 @@ namespace TalmeTro
                 {
                     Ini exportTRM = new Ini(sfdExport.FileName);
                     int iZeilen = SpeichereDaten(exportTRM, true);
-                    // "%i" in the text is replaced by the number of rows written; a failed save
-                    // shows -1, because SpeichereDaten does not throw.
-                    MessageBox.Show(Texte.sMeldungExportErfolgreich.Replace("%i", iZeilen.ToString()), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    // "%i" in the text is replaced by the number of rows written; SpeichereDaten
+                    // does not throw but returns -1 when the save fails.
+                    if (iZeilen == -1)
+                        MessageBox.Show(Texte.sMeldungExportFehler, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else
+                        MessageBox.Show(Texte.sMeldungExportErfolgreich.Replace("%i", iZeilen.ToString()), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch
                 {
@@ -1573,12 +1574,10 @@ namespace TalmeTro
                                 break;
                             }
 
-                            // A key code that is already in the table is set to 0 instead of
-                            // rejecting the row. The row is still added, but LadeDaten stops at a
-                            // key code of "0", so rows after it are lost on the next load unless
-                            // the key is reassigned first.
+                            // A key code that is already in the table is not imported: a key
+                            // may be bound only once (see btnAnlegen_Click).
                             if (IstBereitsVorhanden(nDef[iZahl-1].Taste.ToString(), 6))
-                                nDef[iZahl-1].Taste = 0;
+                                continue;
                             
                             ErstelleDGVZeile(
                                     nDef[iZahl-1].Typ,

@@ -29,7 +29,7 @@ namespace TalmeTro {
         private string sBtnTestErsteBezeichnung = "Testen";
         private string sBtnTestZweiteBezeichnung = "Test beenden";
         private string sTextShiftAktiv = "Shift aktiv";
-        private string sTextShiftInaktiv = "Shift aktiv";
+        private string sTextShiftInaktiv = "Shift inaktiv";
         private string sTextMaussteuerungAktiv = "Maussteuerung aktiv";
         private string sTextMaussteuerungInaktiv = "Maussteuerung inaktiv";
         private string sTextTrayBeenden = "Beenden";

@@ -1094,6 +1094,7 @@ namespace TalmeTro
             
             befehle.ShowDialog();
             bTastaturbefehle = false;
+            befehle.Dispose();
         }
         
         void befehle_Closed(object sender, EventArgs e)
@@ -1260,10 +1261,8 @@ namespace TalmeTro
         /// </summary>
         private void Log2File(String Dateiname, String Message)
         {
-            StreamWriter log;
-            log = new StreamWriter(Dateiname, true);
-            log.WriteLine(DateTime.Now.ToString() + " -- " + Message);
-            log.Close();
+            using (StreamWriter log = new StreamWriter(Dateiname, true))
+                log.WriteLine(DateTime.Now.ToString() + " -- " + Message);
         }
 
         private void nudKartenIndex_ValueChanged(object sender, EventArgs e)

@@ -580,10 +580,10 @@ namespace TalmeTro
         /// </summary>
         private string BerechneMD5Hash(string Dateiname)
         {
-            FileStream fs = new FileStream(Dateiname, FileMode.Open, FileAccess.Read) ;
-            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            byte[] hash = md5.ComputeHash(fs);
-            fs.Close();
+            byte[] hash;
+            using (FileStream fs = new FileStream(Dateiname, FileMode.Open, FileAccess.Read))
+            using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+                hash = md5.ComputeHash(fs);
             string str = BitConverter.ToString(hash);
             return str;
         }
@@ -706,7 +706,10 @@ namespace TalmeTro
                 }
                 
                 if(rh != null)
-                rh.SchliesseHardware();
+                {
+                    rh.SchliesseHardware();
+                    rh = null;
+                }
             }
         }
         private void txtOverlayText_TextChanged(object sender, EventArgs e)

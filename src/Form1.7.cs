@@ -156,9 +156,9 @@ namespace TalmeTro
 			string sKeyXP = @"SOFTWARE\MICROSOFT\WINDOWS\CURRENTVERSION\RUN";
 			try
 			{
-				// OpenSubKey returns null if the Run key is missing; the resulting exception, like
-				// a DeleteValue on a value that is absent, is only logged, so disabling autostart
-				// twice is harmless.
+				// OpenSubKey returns null if the Run key is missing; the resulting exception is only
+				// logged. Deleting a value that is absent is no error, so disabling autostart twice
+				// is harmless.
 				RegistryKey rk = Registry.CurrentUser.OpenSubKey(sKeyXP, true);
 
 				if (bAutostart == true)
@@ -167,7 +167,7 @@ namespace TalmeTro
 				}
 				else
 				{
-					rk.DeleteValue("TalmeTro");
+					rk.DeleteValue("TalmeTro", false);
 				}
 				
 				rk.Close();
@@ -207,6 +207,7 @@ namespace TalmeTro
 			this.bNachrichten = true;
 			fne.ShowDialog();
 			this.bNachrichten = false;
+			fne.Dispose();
 		}
 		private void fne_Closed(object sender, EventArgs e)
 		{
@@ -219,7 +220,7 @@ namespace TalmeTro
 
 		private void button3_Click(object sender, System.EventArgs e)
 		{
-			tools.LadeNachrichtenDefinitionen(Application.StartupPath + @"\Nachrichten.ini");
+			ndef = tools.LadeNachrichtenDefinitionen(Application.StartupPath + @"\Nachrichten.ini");
 		}
 		private int IstNachrichtenTaste(int Tastencode)
 		{
@@ -283,6 +284,8 @@ namespace TalmeTro
 				}
 				catch {}
 			}
+			foreach (Process pStd in pStandard)
+				pStd.Dispose();
 
 			if (!bPRunning)	// Programm nicht laufend -> Starten
 			{
@@ -292,6 +295,7 @@ namespace TalmeTro
 					p.StartInfo = new ProcessStartInfo(adef[Index].Programmdatei);
 					p.StartInfo.Arguments = adef[Index].Parameter;
 					p.Start();
+					p.Dispose();
 					// Programs with a window class are found through FindWindow. A title-only
 					// entry is found by enumerating windows, which leaves its match in the static
 					// ipEnumFenster. The window is searched right after Start, so it may not exist

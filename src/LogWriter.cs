@@ -15,9 +15,8 @@ namespace TalmeTro {
         /// </summary>
         public void Schreibe(String Nachricht) {
             try {
-                StreamWriter sw = new StreamWriter(LogDatei,true);
-                sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(LogDatei,true))
+                    sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht);
             }
             catch {
 
@@ -30,10 +29,9 @@ namespace TalmeTro {
         /// </summary>
         public void Schreibe(String Nachricht, Exception ex) {
             try {
-                StreamWriter sw = new StreamWriter(LogDatei,true);
-                sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht + 
-                    " -- " + ex.Message.ToString() + " -- " + ex.TargetSite.ToString());
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(LogDatei,true))
+                    sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht + 
+                        " -- " + ex.Message.ToString() + " -- " + ex.TargetSite.ToString());
             }
             catch {
 

@@ -170,12 +170,15 @@ public class RemoteHandler
     }
 
     /// <summary>
-    /// Closes the remote control.
+    /// Closes the remote control and the card; the handle is not valid afterwards.
     /// </summary>
     public void SchliesseHardware()
     {
         if (iptHardwareHandle != IntPtr.Zero)
+        {
             bdaapiCloseIR(iptHardwareHandle);
+            bdaapiClose(iptHardwareHandle);
+        }
     }
 
     /// <summary>
@@ -201,6 +204,7 @@ public class RemoteHandler
             if (ret != TYPE_RET_VAL.RET_SUCCESS)
             {
                 Log2File(LogDatei, "bdaapiOpenIR(...) liefert " + ret.ToString());
+                bdaapiClose(Handle);
                 return IntPtr.Zero;
             }
             else              
@@ -244,9 +248,9 @@ public class RemoteHandler
         // The timestamp is updated only for accepted codes.
         tStart = DateTime.Now.Ticks;
         
-        // Runs on the thread the driver calls back on. Without a subscriber, Invoke throws
-        // NullReferenceException, so subscribe before keys arrive.
-        TastencodeEmpfangen.Invoke(kc);
+        // Runs on the thread the driver calls back on. A code that arrives before anyone has
+        // subscribed is dropped.
+        TastencodeEmpfangen?.Invoke(kc);
     }
 
     /// <summary>
@@ -257,8 +261,7 @@ public class RemoteHandler
     private void Log2File(string Dateiname, string Message)
     {
         // Appends to the file and creates it if it is missing.
-        StreamWriter sr = new StreamWriter(Dateiname, true);
-        sr.WriteLine(DateTime.Now.ToString() + " -- " + Message);
-        sr.Close();
+        using (StreamWriter sr = new StreamWriter(Dateiname, true))
+            sr.WriteLine(DateTime.Now.ToString() + " -- " + Message);
     }
 }

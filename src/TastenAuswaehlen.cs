@@ -47,7 +47,8 @@ namespace TalmeTro {
 		}
 
 		private void btnUebernehmen_Click(object sender, EventArgs e) {
-			this.Close();
+			// ends the modal dialog as confirmed
+			this.DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>
@@ -55,7 +56,9 @@ namespace TalmeTro {
 		/// </summary>
 		/// <returns>Liefert den Tastendruck als String zurück</returns>
 		public String ZeigeFormModal() {
-			this.ShowDialog();
+			// Only Übernehmen confirms; Abbrechen and the close button clear the key.
+			if (this.ShowDialog() != DialogResult.OK)
+				Taste = "";
 			// An empty key means cancel, so the modifiers are never read and an empty string is
 			// returned.
 			if (Taste == "")

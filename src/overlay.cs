@@ -43,6 +43,8 @@ namespace TalmeTro
         /// </summary>
         public void ZeigeFenster(String Text, int Zeitraum)
         {
+            // A clock still running would overwrite the text with the time.
+            this.timer2.Enabled = false;
             SetzeText(Text);
 
             if (Zeitraum != 0)
@@ -89,10 +91,12 @@ namespace TalmeTro
         {
             if (Text != this.label1.Text)
             {
-                Bitmap bmp = new Bitmap(10, 10);
-                Graphics gr = Graphics.FromImage(bmp);
-                iFensterHoehe = (int)gr.MeasureString(Text, this._OverlayFont).Height + this.iRand * 2;
-                iFensterBreite = (int)gr.MeasureString(Text, this._OverlayFont).Width + this.iRand * 2;
+                using (Bitmap bmp = new Bitmap(10, 10))
+                using (Graphics gr = Graphics.FromImage(bmp))
+                {
+                    iFensterHoehe = (int)gr.MeasureString(Text, this._OverlayFont).Height + this.iRand * 2;
+                    iFensterBreite = (int)gr.MeasureString(Text, this._OverlayFont).Width + this.iRand * 2;
+                }
 
                 this.label1.Text = Text;
 

@@ -41,6 +41,16 @@ namespace TalmeTro.Tests
                     Assert.True(Hilfe.Feld<ComboBox>(f, "cmbKarte").Enabled);
                 });
             }
+
+            // ein Code, bevor jemand das Ereignis abonniert hat, geht verloren, der Handler läuft weiter
+            RemoteHandler rh = new RemoteHandler(RemoteHandler.DEVICE_CAT.BUDGET_2, 0);
+            Hilfe.Taste(13);
+            Hilfe.Pause(300);
+            int empfangen = 0;
+            rh.TastencodeEmpfangen += c => empfangen = c;
+            Hilfe.Taste(14);
+            Assert.True(Hilfe.Warte(() => empfangen == 14));
+            rh.SchliesseHardware();
         }
 
         [Fact]

@@ -70,6 +70,10 @@ namespace TalmeTro.Tests
                 Assert.True(fenster().TopMost);
                 // Position RechtsOben: rechter Rand des Bildschirms minus Breite und Rand
                 Assert.Equal(Screen.PrimaryScreen.Bounds.Width - fenster().Width - 10, fenster().Left);
+                // der Text, einen halben Rand weit eingerückt, passt ganz in das Fenster
+                using (Bitmap b = new Bitmap(10, 10))
+                using (Graphics g = Graphics.FromImage(b))
+                    Assert.True(fenster().Width >= 5 + g.MeasureString("Shift aktiv", Hilfe.Feld<Font>(wrapper, "_OverlayFont")).Width);
 
                 Hilfe.Taste(50);
                 Hilfe.Taste(71);

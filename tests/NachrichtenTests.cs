@@ -53,6 +53,15 @@ namespace TalmeTro.Tests
                 Zeile(fne, 0, "61", () => { });
                 // nach der gelernten Taste bleibt das Fenster bedienbar
                 bedienbar = fne.Enabled;
+                // die Anwendung von Hand getippt, keine ausgewählt: nichts wird angelegt
+                ComboBox anwendung = Hilfe.Feld<ComboBox>(fne, "cmbAnwendung");
+                Hilfe.Feld<ComboBox>(fne, "cmbTyp").SelectedIndex = 1;
+                anwendung.SelectedIndex = -1;
+                anwendung.Text = "Traum 2";
+                Hilfe.Feld<TextBox>(fne, "txtTaste").Text = "64";
+                Hilfe.Klicke(fne, "btnAnlegen_Click", null);
+                Assert.Equal(1, Hilfe.Feld<DataGridView>(fne, "dgvNachrichten").Rows.Count);
+                anwendung.SelectedIndex = 0;
                 Zeile(fne, 1, "62", () =>
                 {
                     // die Nachricht aus der Liste von NachrichtSuchen (Doppelklick auf Nachricht)
@@ -222,6 +231,16 @@ namespace TalmeTro.Tests
                     });
                     Hilfe.ImDateiDialog(Hilfe.Feld<FileDialog>(fne, "ofdImport"), trm);
                     Hilfe.Klicke(fne, "btnImport_Click", null);
+
+                    // ein zweiter Import derselben Tasten legt keine Zeile an
+                    Hilfe.ImDialog<ImportVorschau>(iv =>
+                    {
+                        Hilfe.Klicke(iv, "btnAlleMarkieren_Click", null);
+                        Hilfe.Klicke(iv, "btnImport_Click", null);
+                    });
+                    Hilfe.ImDateiDialog(Hilfe.Feld<FileDialog>(fne, "ofdImport"), trm);
+                    Hilfe.Klicke(fne, "btnImport_Click", null);
+                    Assert.Equal(2, tabelle.Rows.Count);
                     Hilfe.Klicke(fne, "btnSpeichern_Click", null);
                 });
                 Hilfe.Klicke(f, "button2_Click_4", null);

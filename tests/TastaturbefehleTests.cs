@@ -39,12 +39,11 @@ namespace TalmeTro.Tests
                     Hilfe.Feld<CheckBox>(f, "chkTastaturBefehleAktiv").Checked = true;
                     Assert.NotEqual(IntPtr.Zero, f.IPDD);
 
-                    DataGridView tabelle = null;
+                    int zeilen = -1;
                     Meldungen m = null;
                     bool bedienbar = false;
                     Hilfe.ImDialog<TastaturbefehleEinrichten>(ed =>
                     {
-                        tabelle = Hilfe.Feld<DataGridView>(ed, "dgvBefehle");
                         Anlegen(ed, "C", true, 12, "Kopieren");
                         // nach der gelernten Taste bleibt der Editor bedienbar
                         bedienbar = ed.Enabled;
@@ -52,18 +51,19 @@ namespace TalmeTro.Tests
                         m = new Meldungen();
                         Anlegen(ed, "D", false, 12, "");
                         m.Dispose();
+                        zeilen = Hilfe.Feld<DataGridView>(ed, "dgvBefehle").Rows.Count;
                         Hilfe.Klicke(ed, "btnSpeichern_Click", null);
                     });
                     Hilfe.Klicke(f, "btnBefehleEinrichten_Click", null);
 
                     Assert.True(bedienbar);
-                    Assert.Equal(1, tabelle.Rows.Count);
+                    Assert.Equal(1, zeilen);
                     Assert.Contains("Taste ist bereits vorhanden!", string.Join("|", m.Texte));
                     Assert.Equal("[TalmeTro]\nz1=Control + C;12;Kopieren\n",
                         File.ReadAllText(Path.Combine(Hilfe.Ordner, "Tastaturbefehle.ini")));
 
                     // der Editor zeigt beim nächsten Öffnen die gespeicherten Einträge
-                    int zeilen = -1;
+                    zeilen = -1;
                     Hilfe.ImDialog<TastaturbefehleEinrichten>(ed =>
                     {
                         zeilen = Hilfe.Feld<DataGridView>(ed, "dgvBefehle").Rows.Count;
@@ -95,6 +95,14 @@ namespace TalmeTro.Tests
                     // Zeile 2 bearbeiten: die eigene Taste ist beim Ändern kein Doppel
                     tabelle.Rows[1].Selected = true;
                     Hilfe.Klicke(ed, "btnZeileBearbeiten_Click", null);
+                    Assert.Equal("F5", Hilfe.Feld<TextBox>(ed, "txtBefehl").Text);
+                    // TastenAuswaehlen über das Schließfeld beendet: der Befehl bleibt
+                    Hilfe.ImDialog<TastenAuswaehlen>(ta =>
+                    {
+                        Hilfe.Feld<ComboBox>(ta, "cmbTaste").SelectedItem = "G";
+                        ta.Close();
+                    });
+                    Hilfe.Klicke(ed, "txtBefehl_Click", null);
                     Assert.Equal("F5", Hilfe.Feld<TextBox>(ed, "txtBefehl").Text);
                     Hilfe.Feld<TextBox>(ed, "txtBemerkung").Text = "neu";
                     Hilfe.Klicke(ed, "btnAnlegen_Click", null);

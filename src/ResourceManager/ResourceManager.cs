@@ -106,22 +106,22 @@ namespace ResourceManager
             if (resourceName == null)
                 throw new Exception("Can not find " + resourceFileName + " resource in container file");
 
-            Stream str = asm.GetManifestResourceStream(resourceName);
-            FileStream fs = new FileStream(resourceFileName, FileMode.Create);
-            int byteIncrement = 1024;
-            byte[] buffer = new byte[byteIncrement];
-            int count;
-
-            do
+            using (Stream str = asm.GetManifestResourceStream(resourceName))
+            using (FileStream fs = new FileStream(resourceFileName, FileMode.Create))
             {
-                // Copies in 1024-byte blocks. The last pass reads 0 bytes, writes nothing and ends
-                // the loop.
-                count = str.Read(buffer, 0, byteIncrement);
-                fs.Write(buffer, 0, count);
-            }
-            while (count > 0);
+                int byteIncrement = 1024;
+                byte[] buffer = new byte[byteIncrement];
+                int count;
 
-            fs.Close();
+                do
+                {
+                    // Copies in 1024-byte blocks. The last pass reads 0 bytes, writes nothing and ends
+                    // the loop.
+                    count = str.Read(buffer, 0, byteIncrement);
+                    fs.Write(buffer, 0, count);
+                }
+                while (count > 0);
+            }
         }
 
         public void ExtractAndSaveToFile(string resourceFileName, string destinationFileName)
@@ -131,20 +131,20 @@ namespace ResourceManager
             if (resourceName == null)
                 throw new Exception("Can not find " + resourceFileName + " resource in container file");
 
-            Stream str = asm.GetManifestResourceStream(resourceName);
-            FileStream fs = new FileStream(destinationFileName, FileMode.Create);
-            int byteIncrement = 1024;
-            byte[] buffer = new byte[byteIncrement];
-            int count;
-
-            do
+            using (Stream str = asm.GetManifestResourceStream(resourceName))
+            using (FileStream fs = new FileStream(destinationFileName, FileMode.Create))
             {
-                count = str.Read(buffer, 0, byteIncrement);
-                fs.Write(buffer, 0, count);
-            }
-            while (count > 0);
+                int byteIncrement = 1024;
+                byte[] buffer = new byte[byteIncrement];
+                int count;
 
-            fs.Close();
+                do
+                {
+                    count = str.Read(buffer, 0, byteIncrement);
+                    fs.Write(buffer, 0, count);
+                }
+                while (count > 0);
+            }
         }
 
         /// <summary>
