@@ -539,12 +539,11 @@ namespace TalmeTro
                 ttEinstellungen.bAktiv = false;
 
                 // SchliesseHardware is called only when the handle is neither 0 nor 1. The handle
-                // is then reset to 0 in every case, and the closed handler is dropped, so neither
-                // a repeated "off" nor closing the window closes the hardware twice.
+                // is then reset to 0 in every case, so a repeated "off" does not close the
+                // hardware twice.
                 if (IPHWHANDLE != (System.IntPtr)0 && IPHWHANDLE != (System.IntPtr)1)
                 {
                     rh.SchliesseHardware();
-                    rh = null;
                 }
 
                 IPHWHANDLE = (System.IntPtr)0;

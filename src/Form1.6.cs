@@ -706,10 +706,7 @@ namespace TalmeTro
                 }
                 
                 if(rh != null)
-                {
-                    rh.SchliesseHardware();
-                    rh = null;
-                }
+                rh.SchliesseHardware();
             }
         }
         private void txtOverlayText_TextChanged(object sender, EventArgs e)

@@ -26,9 +26,9 @@ public class RemoteHandler
 {
     /// <summary>
     /// Non-zero only after the card and the remote were both opened; otherwise the constructor
-    /// throws.
+    /// throws. SchliesseHardware sets it back to zero.
     /// </summary>
-    public readonly IntPtr iptHardwareHandle; // Hält die globale Referenz auf die BDA-Implementierung für IO_Control-Aufrufe
+    public IntPtr iptHardwareHandle; // Hält die globale Referenz auf die BDA-Implementierung für IO_Control-Aufrufe
 
     /// <summary>
     /// Rückruf-Delegate, wird gehalten, damit er nicht eingesammelt wird
@@ -170,7 +170,8 @@ public class RemoteHandler
     }
 
     /// <summary>
-    /// Closes the remote control and the card; the handle is not valid afterwards.
+    /// Closes the remote control and the card. The handle is zero afterwards, so a second call
+    /// (unticking "Aktiv", then closing the window) closes nothing twice.
     /// </summary>
     public void SchliesseHardware()
     {
@@ -178,6 +179,7 @@ public class RemoteHandler
         {
             bdaapiCloseIR(iptHardwareHandle);
             bdaapiClose(iptHardwareHandle);
+            iptHardwareHandle = IntPtr.Zero;
         }
     }
 
