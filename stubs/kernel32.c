@@ -1,7 +1,8 @@
 /*
  * Stand-in for the parts of Windows' kernel32.dll that TalmeTro calls (Ini in TalmeTro.cs,
- * Beep in Form1.5.cs): GetPrivateProfileString and WritePrivateProfileString on real INI files,
- * and Beep, which prints a line on standard error because there is no speaker here.
+ * Beep in Form1.Fernbedienung.cs): GetPrivateProfileString and WritePrivateProfileString on
+ * real INI files, and Beep, which prints a line on standard error because there is no speaker
+ * here.
  * Sections and keys match without regard to case, '\' in a path is the path separator, a ';'
  * inside a value belongs to the value.
  */
