@@ -19,7 +19,7 @@ namespace TalmeTro
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.grpHardware = new System.Windows.Forms.GroupBox();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lblKartenIndex = new System.Windows.Forms.Label();
             this.nudKartenIndex = new System.Windows.Forms.NumericUpDown();
             this.cmbKarte = new System.Windows.Forms.ComboBox();
             this.btnSpeichern = new System.Windows.Forms.Button();
@@ -71,9 +71,9 @@ namespace TalmeTro
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
             this.pbxTTR = new System.Windows.Forms.PictureBox();
-            this.labelxx = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
+            this.lblProgrammname = new System.Windows.Forms.Label();
+            this.lblVon = new System.Windows.Forms.Label();
+            this.lblAutor = new System.Windows.Forms.Label();
             this.grpMaussteuerung = new System.Windows.Forms.GroupBox();
             this.chkMaussteuerungOverlay = new System.Windows.Forms.CheckBox();
             this.lblMausSchritt = new System.Windows.Forms.Label();
@@ -211,7 +211,7 @@ namespace TalmeTro
             // 
             // grpHardware
             // 
-            this.grpHardware.Controls.Add(this.label7);
+            this.grpHardware.Controls.Add(this.lblKartenIndex);
             this.grpHardware.Controls.Add(this.nudKartenIndex);
             this.grpHardware.Controls.Add(this.cmbKarte);
             this.grpHardware.Location = new System.Drawing.Point(80, 16);
@@ -221,14 +221,14 @@ namespace TalmeTro
             this.grpHardware.TabStop = false;
             this.grpHardware.Text = "Typ der TechnoTrend Hardware";
             // 
-            // label7
+            // lblKartenIndex
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(265, 23);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(36, 13);
-            this.label7.TabIndex = 6;
-            this.label7.Text = "Index:";
+            this.lblKartenIndex.AutoSize = true;
+            this.lblKartenIndex.Location = new System.Drawing.Point(265, 23);
+            this.lblKartenIndex.Name = "lblKartenIndex";
+            this.lblKartenIndex.Size = new System.Drawing.Size(36, 13);
+            this.lblKartenIndex.TabIndex = 6;
+            this.lblKartenIndex.Text = "Index:";
             // 
             // nudKartenIndex
             // 
@@ -261,7 +261,7 @@ namespace TalmeTro
             this.btnSpeichern.TabIndex = 2;
             this.btnSpeichern.Text = "Übernehmen";
             this.btnSpeichern.UseVisualStyleBackColor = true;
-            this.btnSpeichern.Click += new System.EventHandler(this.button2_Click);
+            this.btnSpeichern.Click += new System.EventHandler(this.btnSpeichern_Click);
             // 
             // grpSchalter
             // 
@@ -426,7 +426,7 @@ namespace TalmeTro
             this.lblShiftTaste.TabIndex = 5;
             this.lblShiftTaste.Text = "Shift-Taste:";
             this.lblShiftTaste.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblShiftTaste.Click += new System.EventHandler(this.label2_Click);
+            this.lblShiftTaste.Click += new System.EventHandler(this.lblShiftTaste_Click);
             // 
             // txtShiftCode
             // 
@@ -438,7 +438,7 @@ namespace TalmeTro
             this.txtShiftCode.TabIndex = 3;
             this.txtShiftCode.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtShiftCode.TextChanged += new System.EventHandler(this.txtShiftCode_TextChanged);
-            this.txtShiftCode.Click += new System.EventHandler(this.btnShiftLernen_Click);
+            this.txtShiftCode.Click += new System.EventHandler(this.txtShiftCode_Click);
             // 
             // chkShiftAktiv
             // 
@@ -512,7 +512,7 @@ namespace TalmeTro
             this.lblDDStartenTaste.TabIndex = 5;
             this.lblDDStartenTaste.Text = "Taste:";
             this.lblDDStartenTaste.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblDDStartenTaste.Click += new System.EventHandler(this.label3_Click);
+            this.lblDDStartenTaste.Click += new System.EventHandler(this.lblDDStartenTaste_Click);
             // 
             // txtDDStart
             // 
@@ -523,8 +523,8 @@ namespace TalmeTro
             this.txtDDStart.Size = new System.Drawing.Size(81, 20);
             this.txtDDStart.TabIndex = 3;
             this.txtDDStart.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtDDStart.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
-            this.txtDDStart.Click += new System.EventHandler(this.button1_Click_2);
+            this.txtDDStart.TextChanged += new System.EventHandler(this.txtDDStart_TextChanged);
+            this.txtDDStart.Click += new System.EventHandler(this.txtDDStart_Click);
             // 
             // ofdDDPfad
             // 
@@ -764,32 +764,32 @@ namespace TalmeTro
             this.pbxTTR.TabIndex = 16;
             this.pbxTTR.TabStop = false;
             // 
-            // labelxx
+            // lblProgrammname
             // 
-            this.labelxx.AutoSize = true;
-            this.labelxx.Location = new System.Drawing.Point(53, 343);
-            this.labelxx.Name = "labelxx";
-            this.labelxx.Size = new System.Drawing.Size(79, 13);
-            this.labelxx.TabIndex = 17;
-            this.labelxx.Text = "TalmeTro";
+            this.lblProgrammname.AutoSize = true;
+            this.lblProgrammname.Location = new System.Drawing.Point(53, 343);
+            this.lblProgrammname.Name = "lblProgrammname";
+            this.lblProgrammname.Size = new System.Drawing.Size(79, 13);
+            this.lblProgrammname.TabIndex = 17;
+            this.lblProgrammname.Text = "TalmeTro";
             // 
-            // label8
+            // lblVon
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(81, 357);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(18, 13);
-            this.label8.TabIndex = 18;
-            this.label8.Text = "by";
+            this.lblVon.AutoSize = true;
+            this.lblVon.Location = new System.Drawing.Point(81, 357);
+            this.lblVon.Name = "lblVon";
+            this.lblVon.Size = new System.Drawing.Size(18, 13);
+            this.lblVon.TabIndex = 18;
+            this.lblVon.Text = "by";
             // 
-            // label9
+            // lblAutor
             // 
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(65, 372);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(54, 13);
-            this.label9.TabIndex = 19;
-            this.label9.Text = "Sylevel 2008";
+            this.lblAutor.AutoSize = true;
+            this.lblAutor.Location = new System.Drawing.Point(65, 372);
+            this.lblAutor.Name = "lblAutor";
+            this.lblAutor.Size = new System.Drawing.Size(54, 13);
+            this.lblAutor.TabIndex = 19;
+            this.lblAutor.Text = "Sylevel 2008";
             // 
             // grpMaussteuerung
             // 
@@ -899,7 +899,7 @@ namespace TalmeTro
             this.lblMausAnAus.TabIndex = 32;
             this.lblMausAnAus.Text = "An / Aus:";
             this.lblMausAnAus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblMausAnAus.Click += new System.EventHandler(this.label16_Click);
+            this.lblMausAnAus.Click += new System.EventHandler(this.lblMausAnAus_Click);
             // 
             // txtTasteMausLinksKlick
             // 
@@ -1010,7 +1010,7 @@ namespace TalmeTro
             this.lblMausRunter.TabIndex = 17;
             this.lblMausRunter.Text = "Runter:";
             this.lblMausRunter.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblMausRunter.Click += new System.EventHandler(this.label11_Click);
+            this.lblMausRunter.Click += new System.EventHandler(this.lblMausRunter_Click);
             // 
             // txtTasteMausHoch
             // 
@@ -1287,7 +1287,7 @@ namespace TalmeTro
             this.tabTT.Size = new System.Drawing.Size(450, 326);
             this.tabTT.SizeMode = System.Windows.Forms.TabSizeMode.FillToRight;
             this.tabTT.TabIndex = 23;
-            this.tabTT.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabTT.SelectedIndexChanged += new System.EventHandler(this.tabTT_SelectedIndexChanged);
             // 
             // tabAllgemein
             // 
@@ -1475,7 +1475,7 @@ namespace TalmeTro
             this.btnNachrichtenBearbeiten.TabIndex = 0;
             this.btnNachrichtenBearbeiten.Text = "Nachrichten bearbeiten ...";
             this.btnNachrichtenBearbeiten.UseVisualStyleBackColor = true;
-            this.btnNachrichtenBearbeiten.Click += new System.EventHandler(this.button2_Click_4);
+            this.btnNachrichtenBearbeiten.Click += new System.EventHandler(this.btnNachrichtenBearbeiten_Click);
             // 
             // tabMaussteuerung
             // 
@@ -1546,7 +1546,7 @@ namespace TalmeTro
             this.grpWMP.Size = new System.Drawing.Size(430, 260);
             this.grpWMP.TabIndex = 10;
             this.grpWMP.TabStop = false;
-            this.grpWMP.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.grpWMP.Enter += new System.EventHandler(this.grpWMP_Enter);
             // 
             // lblWMP_RUECKLAUF
             // 
@@ -1576,7 +1576,7 @@ namespace TalmeTro
             this.lblWMP_VOLLBILD.TabIndex = 34;
             this.lblWMP_VOLLBILD.Text = "Vollbild:";
             this.lblWMP_VOLLBILD.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblWMP_VOLLBILD.Click += new System.EventHandler(this.label1_Click);
+            this.lblWMP_VOLLBILD.Click += new System.EventHandler(this.lblWMP_VOLLBILD_Click);
             // 
             // txtWMP_VOLLBILD
             // 
@@ -1617,7 +1617,7 @@ namespace TalmeTro
             this.lblWMP_TITELZ.TabIndex = 30;
             this.lblWMP_TITELZ.Text = "Titel zurück:";
             this.lblWMP_TITELZ.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblWMP_TITELZ.Click += new System.EventHandler(this.lblWMP_TITELV_Click);
+            this.lblWMP_TITELZ.Click += new System.EventHandler(this.lblWMP_TITELZ_Click);
             // 
             // txtWMP_TITELZ
             // 
@@ -1628,7 +1628,7 @@ namespace TalmeTro
             this.txtWMP_TITELZ.Size = new System.Drawing.Size(86, 20);
             this.txtWMP_TITELZ.TabIndex = 29;
             this.txtWMP_TITELZ.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtWMP_TITELZ.TextChanged += new System.EventHandler(this.textBox3_TextChanged);
+            this.txtWMP_TITELZ.TextChanged += new System.EventHandler(this.txtWMP_TITELZ_TextChanged);
             this.txtWMP_TITELZ.Click += new System.EventHandler(this.txtWMP_Click);
             // 
             // lblWMP_TITELV
@@ -1639,7 +1639,7 @@ namespace TalmeTro
             this.lblWMP_TITELV.TabIndex = 28;
             this.lblWMP_TITELV.Text = "Titel vor:";
             this.lblWMP_TITELV.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblWMP_TITELV.Click += new System.EventHandler(this.lblWMP_TITELN_Click);
+            this.lblWMP_TITELV.Click += new System.EventHandler(this.lblWMP_TITELV_Click);
             // 
             // txtWMP_TITELV
             // 
@@ -1650,7 +1650,7 @@ namespace TalmeTro
             this.txtWMP_TITELV.Size = new System.Drawing.Size(86, 20);
             this.txtWMP_TITELV.TabIndex = 27;
             this.txtWMP_TITELV.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtWMP_TITELV.TextChanged += new System.EventHandler(this.textBox4_TextChanged);
+            this.txtWMP_TITELV.TextChanged += new System.EventHandler(this.txtWMP_TITELV_TextChanged);
             this.txtWMP_TITELV.Click += new System.EventHandler(this.txtWMP_Click);
             // 
             // btnWMP_DATEI
@@ -1830,7 +1830,7 @@ namespace TalmeTro
             this.chkWMP_HINWEIS.TabIndex = 3;
             this.chkWMP_HINWEIS.Text = "Hinweis anzeigen";
             this.chkWMP_HINWEIS.UseVisualStyleBackColor = true;
-            this.chkWMP_HINWEIS.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.chkWMP_HINWEIS.CheckedChanged += new System.EventHandler(this.chkWMP_HINWEIS_CheckedChanged);
             // 
             // chkWMP_SIGNAL
             // 
@@ -1841,7 +1841,7 @@ namespace TalmeTro
             this.chkWMP_SIGNAL.TabIndex = 2;
             this.chkWMP_SIGNAL.Text = "Signalton";
             this.chkWMP_SIGNAL.UseVisualStyleBackColor = true;
-            this.chkWMP_SIGNAL.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
+            this.chkWMP_SIGNAL.CheckedChanged += new System.EventHandler(this.chkWMP_SIGNAL_CheckedChanged);
             // 
             // lblWMP_STARTEN
             // 
@@ -1873,7 +1873,7 @@ namespace TalmeTro
             this.chkWMP_STEUERUNGAKTIV.TabIndex = 1;
             this.chkWMP_STEUERUNGAKTIV.Text = "Aktiv";
             this.chkWMP_STEUERUNGAKTIV.UseVisualStyleBackColor = true;
-            this.chkWMP_STEUERUNGAKTIV.CheckedChanged += new System.EventHandler(this.checkBox4_CheckedChanged);
+            this.chkWMP_STEUERUNGAKTIV.CheckedChanged += new System.EventHandler(this.chkWMP_STEUERUNGAKTIV_CheckedChanged);
             // 
             // tabTest
             // 
@@ -1907,10 +1907,10 @@ namespace TalmeTro
             this.ClientSize = new System.Drawing.Size(479, 428);
             this.Controls.Add(this.tabTT);
             this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.label9);
-            this.Controls.Add(this.label8);
+            this.Controls.Add(this.lblAutor);
+            this.Controls.Add(this.lblVon);
             this.Controls.Add(this.button1);
-            this.Controls.Add(this.labelxx);
+            this.Controls.Add(this.lblProgrammname);
             this.Controls.Add(this.pbxTTR);
             this.Controls.Add(this.btnBeenden);
             this.Controls.Add(this.btnSpeichern);
@@ -2042,15 +2042,15 @@ namespace TalmeTro
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel lblStatus;
         private System.Windows.Forms.PictureBox pbxTTR;
-        private System.Windows.Forms.Label labelxx;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label lblProgrammname;
+        private System.Windows.Forms.Label lblKartenIndex;
         /// <summary>
         /// The card index is limited to 0 to 5. Its value change handler fires separately from the
         /// card selection in cmbKarte.
         /// </summary>
         private System.Windows.Forms.NumericUpDown nudKartenIndex;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label lblVon;
+        private System.Windows.Forms.Label lblAutor;
         private System.Windows.Forms.GroupBox grpMaussteuerung;
         private System.Windows.Forms.Label lblMausHoch;
         private System.Windows.Forms.CheckBox chkMaussteuerungAktiv;

@@ -16,7 +16,7 @@ namespace TalmeTro
         /// order and most of them return, so one code triggers at most one of them. Learning the
         /// shift key comes first, before any shift offset is added, so the raw code is stored.
         /// </summary>
-        private void IRCallback2(int Tastencode)
+        private void IRCallback(int Tastencode)
         {
             
             // Wenn gerade die Shift-Taste gelernt wird:
@@ -917,7 +917,7 @@ namespace TalmeTro
             ttEinstellungen.bShiftAktiv = chkShiftAktiv.Checked;
         }
 
-        private void btnShiftLernen_Click(object sender, EventArgs e)
+        private void txtShiftCode_Click(object sender, EventArgs e)
         {
             bShiftLernen = true;
             ovs.Einblenden();
@@ -995,7 +995,7 @@ namespace TalmeTro
             if (this.InvokeRequired)
             {
                 object[] obj = { };
-                VersteckeOverlay d = new VersteckeOverlay(VersteckeOverlay);
+                VersteckeOverlayDelegate d = new VersteckeOverlayDelegate(VersteckeOverlay);
                 this.BeginInvoke(d, obj);
             }
             else
@@ -1010,7 +1010,7 @@ namespace TalmeTro
             int.TryParse(txtShiftCode.Text, out ttEinstellungen.iShiftTaste);
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void lblShiftTaste_Click(object sender, EventArgs e)
         {
 
         }
@@ -1020,19 +1020,19 @@ namespace TalmeTro
             ttEinstellungen.bShiftBeep = chkShiftBeep.Checked;
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void lblDDStartenTaste_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtDDStart_TextChanged(object sender, EventArgs e)
         {
             // Text that does not parse becomes 0, and the box is rewritten with the parsed value.
             int.TryParse(txtDDStart.Text, out ttEinstellungen.iDDStarten);
             txtDDStart.Text = ttEinstellungen.iDDStarten.ToString();
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void txtDDStart_Click(object sender, EventArgs e)
         {
             bDDStartenLernen = true;
             ovs.Einblenden();
@@ -1117,7 +1117,7 @@ namespace TalmeTro
                 if (karte != RemoteHandler.DEVICE_CAT.NULL)
                 {
                     rh = new RemoteHandler(karte, ttEinstellungen.iKartenIndex);
-                    rh.TastencodeEmpfangen += new TastencodeEmpfangenDelegate(IRCallback2);
+                    rh.TastencodeEmpfangen += new TastencodeEmpfangenDelegate(IRCallback);
                     IPHWHANDLE = rh.iptHardwareHandle;
                 }
                 else 

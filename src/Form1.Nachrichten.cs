@@ -198,7 +198,7 @@ namespace TalmeTro
 		}
 
 
-		private void button2_Click_4(object sender, System.EventArgs e)
+		private void btnNachrichtenBearbeiten_Click(object sender, System.EventArgs e)
 		{
 			// The shift key is passed to the message editor, presumably as a key it may not
 			// assign.

@@ -78,11 +78,11 @@ namespace TalmeTro
             // Sets the current mouse step back to 5 when this timer fires.
             iSchrittweite = 5;
         }
-        private void label11_Click(object sender, EventArgs e)
+        private void lblMausRunter_Click(object sender, EventArgs e)
         {
 
         }
-        private void label16_Click(object sender, EventArgs e)
+        private void lblMausAnAus_Click(object sender, EventArgs e)
         {
 
         }
@@ -300,7 +300,7 @@ namespace TalmeTro
                 //Gruppenboxtexte
                 grpSchalter.Text = strWerte[1];
                 grpHardware.Text = strWerte[3];
-                label7.Text = strWerte[4];
+                lblKartenIndex.Text = strWerte[4];
                 grpSprache.Text = strWerte[52];
                 grpSonstiges.Text = strWerte[42];
                 grpDDStarten.Text = strWerte[13];
@@ -487,7 +487,7 @@ namespace TalmeTro
             tmD3DOverlayUhr.Enabled = true;
         }
 
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabTT_SelectedIndexChanged(object sender, EventArgs e)
         {
             
         }
@@ -776,7 +776,7 @@ namespace TalmeTro
 
             return 1;
         }
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void grpWMP_Enter(object sender, EventArgs e)
         {
 
         }
@@ -835,17 +835,17 @@ namespace TalmeTro
             return WMP_ENUMS.WMP11_COMMAND.NONE;
         }
 
-        private void checkBox4_CheckedChanged(object sender, EventArgs e)
+        private void chkWMP_STEUERUNGAKTIV_CheckedChanged(object sender, EventArgs e)
         {
             ttEinstellungen.bWmpSteuerungAktiv = chkWMP_STEUERUNGAKTIV.Checked;
         }
 
-        private void checkBox3_CheckedChanged(object sender, EventArgs e)
+        private void chkWMP_SIGNAL_CheckedChanged(object sender, EventArgs e)
         {
             ttEinstellungen.bWmpSignalton = chkWMP_SIGNAL.Checked;
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void chkWMP_HINWEIS_CheckedChanged(object sender, EventArgs e)
         {
             ttEinstellungen.bWmpHinweismeldung = chkWMP_HINWEIS.Checked;
         }
@@ -866,27 +866,27 @@ namespace TalmeTro
             }
         }
 
-        private void textBox4_TextChanged(object sender, EventArgs e)
+        private void txtWMP_TITELV_TextChanged(object sender, EventArgs e)
         {
              
         }
 
-        private void textBox3_TextChanged(object sender, EventArgs e)
+        private void txtWMP_TITELZ_TextChanged(object sender, EventArgs e)
         {
             
+        }
+
+        private void lblWMP_TITELZ_Click(object sender, EventArgs e)
+        {
+
         }
 
         private void lblWMP_TITELV_Click(object sender, EventArgs e)
         {
-
-        }
-
-        private void lblWMP_TITELN_Click(object sender, EventArgs e)
-        {
             
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lblWMP_VOLLBILD_Click(object sender, EventArgs e)
         {
 
         }

@@ -155,7 +155,7 @@ namespace TalmeTro {
             ttEinstellungen = EinstellungenLaden(IniDatei);
             ttEinstellungen = LadeTastaturbefehle(TastaturbefehleDatei, ttEinstellungen);
             // This assignment copies the reference held in ttEinstellungen. Saving in
-            // button2_Click repeats the same assignment.
+            // btnSpeichern_Click repeats the same assignment.
             ttEinstellungen_ORG = ttEinstellungen;
 
             // Loading the settings may change the language file. In that case the form closes
@@ -302,7 +302,7 @@ namespace TalmeTro {
             ErstelleOSD(IPDD, 50, 50, 10, 10, 1);
         }
 
-        private void button2_Click(object sender, EventArgs e) {
+        private void btnSpeichern_Click(object sender, EventArgs e) {
             EinstellungenSpeichern(IniDatei, ttEinstellungen);
             ttEinstellungen_ORG = ttEinstellungen;
         }

@@ -52,7 +52,7 @@ namespace TalmeTro
     /// <summary>
     /// VersteckeOverlay-Delegate.
     /// </summary>
-    public delegate void VersteckeOverlay();
+    public delegate void VersteckeOverlayDelegate();
     /// <summary>
     /// ZeigeOverlayUhr-Delegate.
     /// </summary>

@@ -22,7 +22,7 @@ namespace TalmeTro
         OverlaySchatten ovs;
 
         /// <summary>
-        /// IRCallback2 legt hier jeden Tastencode ab, solange der Editor offen ist.
+        /// IRCallback legt hier jeden Tastencode ab, solange der Editor offen ist.
         /// </summary>
         public static int iLetzteTaste = 0;
 
@@ -258,7 +258,7 @@ namespace TalmeTro
 
         private void rh_TastencodeEmpfangen(int Tastencode)
         {
-            // Die Shift-Taste lässt den Dialog offen; den Code selbst legt IRCallback2 in
+            // Die Shift-Taste lässt den Dialog offen; den Code selbst legt IRCallback in
             // iLetzteTaste ab.
             foreach (int tasten in iTastenIgnorieren)
                 if (tasten == Tastencode)

@@ -89,7 +89,7 @@ namespace TalmeTro {
 			this.cmbTaste.Name = "cmbTaste";
 			this.cmbTaste.Size = new System.Drawing.Size(182, 21);
 			this.cmbTaste.TabIndex = 3;
-			this.cmbTaste.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+			this.cmbTaste.SelectedIndexChanged += new System.EventHandler(this.cmbTaste_SelectedIndexChanged);
 			// 
 			// chkShift
 			// 

@@ -11,7 +11,7 @@ namespace TalmeTro {
 			InitializeComponent();
 		}
 
-		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e) {
+		private void cmbTaste_SelectedIndexChanged(object sender, EventArgs e) {
 			this.Taste = this.cmbTaste.SelectedItem.ToString();
 		}
 

@@ -10,9 +10,9 @@ namespace TalmeTro
         public enum FensterPosition { RechtsOben = 1, RechtsUnten = 2, LinksOben = 3, LinksUnten = 4, Mitte=5 };
 
         private IContainer components;
-        private Timer timer1;
-        private Timer timer2;
-        private TransparentLabel label1;
+        private Timer tmAusblenden;
+        private Timer tmUhr;
+        private TransparentLabel lblText;
 
         private Font _OverlayFont = new Font("Arial", 18, FontStyle.Regular);
         public bool WirdAngezeigt;
@@ -29,8 +29,8 @@ namespace TalmeTro
         {
             InitializeComponent();
             SetzePosition(FensterPosition.Mitte);
-            this.label1.Text = "";
-            this.label1.Font = _OverlayFont;
+            this.lblText.Text = "";
+            this.lblText.Font = _OverlayFont;
 
         }
 
@@ -44,13 +44,13 @@ namespace TalmeTro
         public void ZeigeFenster(String Text, int Zeitraum)
         {
             // A clock still running would overwrite the text with the time.
-            this.timer2.Enabled = false;
+            this.tmUhr.Enabled = false;
             SetzeText(Text);
 
             if (Zeitraum != 0)
             {
-                this.timer1.Interval = Zeitraum * 1000;
-                this.timer1.Enabled = true;
+                this.tmAusblenden.Interval = Zeitraum * 1000;
+                this.tmAusblenden.Enabled = true;
             }
 
             this.Show();
@@ -61,7 +61,7 @@ namespace TalmeTro
         {
             if(this.WirdAngezeigt == true)
             {
-                timer1_Tick(null, null);
+                tmAusblenden_Tick(null, null);
             }
         }
 
@@ -69,14 +69,14 @@ namespace TalmeTro
         {
             if (Zeitraum != 0)
             {
-                this.timer1.Interval = Zeitraum * 1000;
-                this.timer1.Enabled = true;
+                this.tmAusblenden.Interval = Zeitraum * 1000;
+                this.tmAusblenden.Enabled = true;
             }
             // Immediate first tick so the clock appears without the one-second wait.
-            timer2_Tick(null, null);
+            tmUhr_Tick(null, null);
 
-            this.timer2.Interval = 1000;
-            this.timer2.Enabled = true;
+            this.tmUhr.Interval = 1000;
+            this.tmUhr.Enabled = true;
 
             this.Show();
             this.WirdAngezeigt = true;
@@ -89,7 +89,7 @@ namespace TalmeTro
         /// </summary>
         private void SetzeText(String Text)
         {
-            if (Text != this.label1.Text)
+            if (Text != this.lblText.Text)
             {
                 using (Bitmap bmp = new Bitmap(10, 10))
                 using (Graphics gr = Graphics.FromImage(bmp))
@@ -98,7 +98,7 @@ namespace TalmeTro
                     iFensterBreite = (int)gr.MeasureString(Text, this._OverlayFont).Width + this.iRand * 2;
                 }
 
-                this.label1.Text = Text;
+                this.lblText.Text = Text;
 
                 SetzePosition(OverlayPosition);
             }
@@ -110,7 +110,7 @@ namespace TalmeTro
         public void SetzeOverlayFont(Font f)
         {
             this._OverlayFont = f;
-            this.label1.Font = this._OverlayFont;
+            this.lblText.Font = this._OverlayFont;
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace TalmeTro
 
         public void SetzeOverlayFarbe(Color c)
         {
-            this.label1.ForeColor = c;
+            this.lblText.ForeColor = c;
             // Same colour for background and key makes everything but the label's text
             // see-through.
             this.BackColor = this.TransparencyKey = BerechneHintergrundfarbe(c);
@@ -132,17 +132,17 @@ namespace TalmeTro
 
 
         /// <summary>
-        /// Also stops timer2 so a hidden clock no longer updates.
+        /// Also stops tmUhr so a hidden clock no longer updates.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmAusblenden_Tick(object sender, EventArgs e)
         {
-            this.timer1.Enabled = false;
-            this.timer2.Enabled = false;
+            this.tmAusblenden.Enabled = false;
+            this.tmUhr.Enabled = false;
             this.Hide();
             WirdAngezeigt = false;
         }
 
-        private void timer2_Tick(object sender, EventArgs e)
+        private void tmUhr_Tick(object sender, EventArgs e)
         {
             SetzeText(DateTime.Now.ToLongTimeString());
         }
@@ -243,30 +243,30 @@ namespace TalmeTro
         private void InitializeComponent()
         {
             this.components = new Container();
-            this.timer1 = new Timer(this.components);
-            this.timer2 = new Timer(this.components);
-            this.label1 = new TransparentLabel();
+            this.tmAusblenden = new Timer(this.components);
+            this.tmUhr = new Timer(this.components);
+            this.lblText = new TransparentLabel();
             this.SuspendLayout();
 
-            this.timer1.Tick += new EventHandler(this.timer1_Tick);
+            this.tmAusblenden.Tick += new EventHandler(this.tmAusblenden_Tick);
 
-            this.timer2.Tick += new EventHandler(this.timer2_Tick);
+            this.tmUhr.Tick += new EventHandler(this.tmUhr_Tick);
 
-            this.label1.Dock = DockStyle.Fill;
-            this.label1.Font = new Font("Verdana", 36F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = Color.FromArgb(0, 192, 0);
-            this.label1.Location = new Point(0, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(383, 102);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "transparentLabel1";
-            this.label1.TextAlign = ContentAlignment.MiddleRight;
+            this.lblText.Dock = DockStyle.Fill;
+            this.lblText.Font = new Font("Verdana", 36F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblText.ForeColor = Color.FromArgb(0, 192, 0);
+            this.lblText.Location = new Point(0, 0);
+            this.lblText.Name = "lblText";
+            this.lblText.Size = new Size(383, 102);
+            this.lblText.TabIndex = 0;
+            this.lblText.Text = "transparentLabel1";
+            this.lblText.TextAlign = ContentAlignment.MiddleRight;
 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(111, 230, 158);
             this.ClientSize = new Size(383, 102);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblText);
             this.DoubleBuffered = true;
             this.FormBorderStyle = FormBorderStyle.None;
             this.MaximizeBox = false;

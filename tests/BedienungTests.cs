@@ -25,7 +25,7 @@ namespace TalmeTro.Tests
                 Hilfe.Feld<NumericUpDown>(f, "nudVerz").Value = 300;
                 Hilfe.Feld<TextBox>(f, "txtTasteMausHoch").Text = "21";
                 Hilfe.Feld<ComboBox>(f, "cmbOverlayPosition").SelectedItem = "Mitte";
-                Hilfe.Klicke(f, "button2_Click", null);
+                Hilfe.Klicke(f, "btnSpeichern_Click", null);
             });
             string ini = File.ReadAllText(Path.Combine(Hilfe.Ordner, "TalmeTro.ini"));
             Assert.Contains("Karte=BUDGET_2\n", ini);

@@ -255,7 +255,7 @@ namespace TalmeTro.Tests
                 Hilfe.Aktiviere(f);
                 TextBox shift = Hilfe.Feld<TextBox>(f, "txtShiftCode");
                 Hilfe.TasteSpaeter(77);
-                Hilfe.Klicke(f, "btnShiftLernen_Click", shift);
+                Hilfe.Klicke(f, "txtShiftCode_Click", shift);
                 Assert.True(Hilfe.Warte(() => shift.Text == "77"));
                 Assert.Equal(77, Hilfe.Einstellung<int>(f, "iShiftTaste"));
                 // das Fenster bleibt bedienbar
@@ -292,13 +292,13 @@ namespace TalmeTro.Tests
                 {
                     Hilfe.Aktiviere(f);
                     AbbrechenImTastendruck();
-                    Hilfe.Klicke(f, "btnShiftLernen_Click", null);
+                    Hilfe.Klicke(f, "txtShiftCode_Click", null);
                     Hilfe.Taste(50);
                     Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 50"));
                     Assert.Equal("0", Hilfe.Feld<TextBox>(f, "txtShiftCode").Text);
 
                     AbbrechenImTastendruck();
-                    Hilfe.Klicke(f, "button1_Click_2", null);
+                    Hilfe.Klicke(f, "txtDDStart_Click", null);
                     Hilfe.Taste(51);
                     Assert.True(dd.Empfaengt("message 0x0543 wParam 0 lParam 51"));
                     Assert.Equal("0", Hilfe.Feld<TextBox>(f, "txtDDStart").Text);

@@ -33,7 +33,7 @@ namespace TalmeTro.Tests
             try
             {
                 Overlay ov = Hilfe.Feld<Overlay>(f, "ov");
-                Label text = Hilfe.Feld<Label>(ov, "label1");
+                Label text = Hilfe.Feld<Label>(ov, "lblText");
 
                 Hilfe.Taste(50);
                 Assert.True(Hilfe.Warte(() => ov.Visible && text.Text == "Shift aktiv"));

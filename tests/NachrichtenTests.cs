@@ -85,7 +85,7 @@ namespace TalmeTro.Tests
                 });
                 Hilfe.Klicke(fne, "btnSpeichern_Click", null);
             });
-            Hilfe.Klicke(f, "button2_Click_4", null);
+            Hilfe.Klicke(f, "btnNachrichtenBearbeiten_Click", null);
             Assert.True(bedienbar);
         }
 
@@ -243,7 +243,7 @@ namespace TalmeTro.Tests
                     Assert.Equal(2, tabelle.Rows.Count);
                     Hilfe.Klicke(fne, "btnSpeichern_Click", null);
                 });
-                Hilfe.Klicke(f, "button2_Click_4", null);
+                Hilfe.Klicke(f, "btnNachrichtenBearbeiten_Click", null);
 
                 Assert.Equal(2, vorschauZeilen);
                 string alle = string.Join("|", m.Texte);

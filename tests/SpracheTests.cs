@@ -20,13 +20,13 @@ namespace TalmeTro.Tests
             Hilfe.MitForm1(f =>
             {
                 Assert.Equal("Allgemein", Hilfe.Feld<TabPage>(f, "tabAllgemein").Text);
-                Assert.Equal("Index:", Hilfe.Feld<Label>(f, "label7").Text);
+                Assert.Equal("Index:", Hilfe.Feld<Label>(f, "lblKartenIndex").Text);
                 Hilfe.Feld<ComboBox>(f, "cmbSprache").SelectedItem = "English";
 
                 Assert.Equal("General", Hilfe.Feld<TabPage>(f, "tabAllgemein").Text);
                 Assert.Equal("Active", Hilfe.Feld<CheckBox>(f, "chkAktiv").Text);
                 Assert.Equal("Apply", Hilfe.Feld<Button>(f, "btnSpeichern").Text);
-                Assert.Equal("Index:", Hilfe.Feld<Label>(f, "label7").Text);
+                Assert.Equal("Index:", Hilfe.Feld<Label>(f, "lblKartenIndex").Text);
                 Assert.Equal("0", Hilfe.Feld<NumericUpDown>(f, "nudKartenIndex").Text);
                 Assert.Equal("Application", Hilfe.Feld<DataGridView>(f, "dgvNachrichtenStatus").Columns[0].HeaderText);
 
@@ -37,7 +37,7 @@ namespace TalmeTro.Tests
                     spalte = Hilfe.Feld<DataGridView>(fne, "dgvNachrichten").Columns[6].HeaderText;
                     fne.Close();
                 });
-                Hilfe.Klicke(f, "button2_Click_4", null);
+                Hilfe.Klicke(f, "btnNachrichtenBearbeiten_Click", null);
                 Assert.Equal("Set up messages ...", titel);
                 Assert.Equal("Key", spalte);
 
@@ -51,7 +51,7 @@ namespace TalmeTro.Tests
                 Hilfe.Klicke(f, "txtTasteStatus_Click", null);
                 Assert.Equal("Press a key on the remote control...|Cancel|", tastendruck);
 
-                Hilfe.Klicke(f, "button2_Click", null);
+                Hilfe.Klicke(f, "btnSpeichern_Click", null);
             });
 
             Hilfe.MitForm1(f =>
