@@ -139,14 +139,9 @@ namespace TalmeTro
         /// <returns>Position der linken oberen Ecke des Fensters</returns>
         private Point BerechneD3DOverlayPosition()
         {
-            int R = _RAND;
-
-            Screen P = Screen.PrimaryScreen;
+            Screen Bildschirm = Screen.PrimaryScreen;
             int x = 0;
             int y = 0;
-
-            int qw = _Breite;
-            int qh = _Hoehe;
 
             switch (_OverlayPos)
             {
@@ -154,34 +149,33 @@ namespace TalmeTro
                 case Overlay.FensterPosition.RechtsOben:
                     // Right edge minus width and margin: on a 1920 pixel wide screen with width
                     // 200 and margin 10, x = 1710.
-                    x = P.Bounds.Width - qw - R;
-                    y = R;
+                    x = Bildschirm.Bounds.Width - _Breite - _RAND;
+                    y = _RAND;
                     break;
                 // Unten Rechts
                 case Overlay.FensterPosition.RechtsUnten:
-                    x = P.Bounds.Width - qw - R;
-                    y = P.Bounds.Height - qh - R;
+                    x = Bildschirm.Bounds.Width - _Breite - _RAND;
+                    y = Bildschirm.Bounds.Height - _Hoehe - _RAND;
                     break;
                 // Oben Links
                 case Overlay.FensterPosition.LinksOben:
-                    x = R;
-                    y = R;
+                    x = _RAND;
+                    y = _RAND;
                     break;
                 // Unten Links
                 case Overlay.FensterPosition.LinksUnten:
-                    x = R;
-                    y = P.Bounds.Height - qh - R;
+                    x = _RAND;
+                    y = Bildschirm.Bounds.Height - _Hoehe - _RAND;
                     break;
                 // Mitte
                 case Overlay.FensterPosition.Mitte:
                     // Centred on the primary screen; the margin is not used here.
-                    x = P.Bounds.Width / 2 - (qw / 2);
-                    y = P.Bounds.Height / 2 - (qh / 2);
+                    x = Bildschirm.Bounds.Width / 2 - (_Breite / 2);
+                    y = Bildschirm.Bounds.Height / 2 - (_Hoehe / 2);
                     break;
             }
 
-            Point xy = new Point(x, y);
-            return xy;
+            return new Point(x, y);
         }
 
         /// <summary>
@@ -209,7 +203,7 @@ namespace TalmeTro
 
         private void BerechneOverlayGroesse()
         {
-            SizeF Dim = new SizeF();
+            SizeF Dim;
 
             // Temporäres (10x10)-Bitmap zur Bestimmung der Grenzen des Textes
             using (Bitmap tmpBmp = new Bitmap(10, 10))

@@ -731,8 +731,7 @@ namespace TalmeTro
         /// </summary>
         private void ErstelleDGVZeile(string sTyp, string sAnwendung, string sNachricht, string sWParam, string sLParam, string sTaste, string sFokus, string sKeyUp, string sTastenkombination, string sBemerkung, int iTypNummer)
         {
-            int tmp = dgvNachrichten.Rows.Count;
-            int nummer = tmp + 1;
+            int nummer = dgvNachrichten.Rows.Count + 1;
             if (nummer == 0)
                 nummer = 1;
 
@@ -750,7 +749,7 @@ namespace TalmeTro
         /// </summary>
         private int SpeichereDaten(Ini IniDatei, bool NurMarkierteZeilen)
         {
-            int tmp = 0;
+            int iGespeichert = 0;
 
             try
             {
@@ -779,7 +778,7 @@ namespace TalmeTro
                         IniDatei.IniWriteValue(sNr, "Bemerkung", dgvNachrichten.Rows[i].Cells[10].Value.ToString());
                         IniDatei.IniWriteValue(sNr, "TypNummer", dgvNachrichten.Rows[i].Cells[11].Value.ToString());
 
-                        tmp++;
+                        iGespeichert++;
                     }
                 }
                 // markierte Zeilen sichern
@@ -802,11 +801,11 @@ namespace TalmeTro
                         IniDatei.IniWriteValue(sNr, "Bemerkung", dgvNachrichten.SelectedRows[i].Cells[10].Value.ToString());
                         IniDatei.IniWriteValue(sNr, "TypNummer", dgvNachrichten.SelectedRows[i].Cells[11].Value.ToString());
 
-                        tmp++;
+                        iGespeichert++;
                     }
                 }
 
-                return tmp;
+                return iGespeichert;
 
             }
             catch
@@ -850,9 +849,9 @@ namespace TalmeTro
                 if (sKeyUp == "")
                     sKeyUp = "False";
 
-                string sTaskenkombination = IniNachrichten.IniReadValue(i.ToString(), "Tastenkombination");
-                if (sTaskenkombination == "")
-                    sTaskenkombination = "None";
+                string sTastenkombination = IniNachrichten.IniReadValue(i.ToString(), "Tastenkombination");
+                if (sTastenkombination == "")
+                    sTastenkombination = "None";
 
                 string sBemerkung = IniNachrichten.IniReadValue(i.ToString(), "Bemerkung");
                 
@@ -879,7 +878,7 @@ namespace TalmeTro
                 }
 
                 // falls gültig, der Tabelle hinzufügen
-                ErstelleDGVZeile(sTyp, sAnwendung, sNachricht, sWParam, sLParam, sTaste, sFokus, sKeyUp, sTaskenkombination, sBemerkung, iTypNummer);
+                ErstelleDGVZeile(sTyp, sAnwendung, sNachricht, sWParam, sLParam, sTaste, sFokus, sKeyUp, sTastenkombination, sBemerkung, iTypNummer);
                 i++;
             }
         }
@@ -925,13 +924,13 @@ namespace TalmeTro
             if (MessageBox.Show(Texte.sMeldungZeileLoeschen, this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // markierte Zeilen entfernen
-                int tmp = dgvNachrichten.SelectedRows.Count;
+                int iAnzahl = dgvNachrichten.SelectedRows.Count;
 
                 // Removes the rows selected before the first Remove: each Remove can change
                 // SelectedRows (Mono moves the selection to the new current row).
-                DataGridViewRow[] zeilen = new DataGridViewRow[tmp];
+                DataGridViewRow[] zeilen = new DataGridViewRow[iAnzahl];
                 dgvNachrichten.SelectedRows.CopyTo(zeilen, 0);
-                for (int i = tmp-1; i >= 0; i--)
+                for (int i = iAnzahl-1; i >= 0; i--)
                 {
                     dgvNachrichten.Rows.Remove(zeilen[i]);
                 }
@@ -969,9 +968,9 @@ namespace TalmeTro
         private void FuelleTyp(ComboBox cmb)
         {
             cmb.Items.Clear();
-            cmb.Items.Add(Texte.sTyp1.ToString());
-            cmb.Items.Add(Texte.sTyp2.ToString());
-            cmb.Items.Add(Texte.sTyp3.ToString());
+            cmb.Items.Add(Texte.sTyp1);
+            cmb.Items.Add(Texte.sTyp2);
+            cmb.Items.Add(Texte.sTyp3);
             cmb.SelectedIndex = 0;
         }
 
@@ -1430,7 +1429,7 @@ namespace TalmeTro
             try
             {
                 // WM_KEYDOWN ?
-                if (int.Parse(txtNachricht.Text) == (int)0x0100)
+                if (int.Parse(txtNachricht.Text) == (int)Win32Messages.WM_KEYDOWN)
                 {
                     chkKeyUp.Enabled = true;
                 }
@@ -1554,8 +1553,7 @@ namespace TalmeTro
                     if (sImportZeilen == "")
                         return;
 
-                    string sKeyword = sImportZeilen;
-                    string [] sImportZ = sKeyword.Split(';');
+                    string[] sImportZ = sImportZeilen.Split(';');
                     
                     int iEingetragen = 0;
                     foreach (string s in sImportZ)

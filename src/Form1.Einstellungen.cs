@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TalmeTro
@@ -56,14 +57,14 @@ namespace TalmeTro
                 tEinstellungen.bShiftAktiv = b;
 
                 s = inifile.IniReadValue("TalmeTro", "Verz");
-                b = decimal.TryParse(s, out d);
+                decimal.TryParse(s, out d);
                 tEinstellungen.dVerz = d;
                 // A delay below 100, including an unparsable or missing value (0), is raised to
                 // 100.
                 if (tEinstellungen.dVerz < 100) { tEinstellungen.dVerz = 100; }
 
                 s = inifile.IniReadValue("TalmeTro", "ShiftTaste");
-                b = int.TryParse(s, out  i);
+                int.TryParse(s, out  i);
                 tEinstellungen.iShiftTaste = i;
 
                 s = inifile.IniReadValue("TalmeTro", "ShiftBeep");
@@ -166,7 +167,7 @@ namespace TalmeTro
                 // background colour, display duration and ShiftOffset.
                 if (tEinstellungen.iOverlayTextfarbe == 0)
                 {
-                    tEinstellungen.iOverlayTextfarbe = (-16711936);
+                    tEinstellungen.iOverlayTextfarbe = Color.Lime.ToArgb();
                 }
 
                 s = inifile.IniReadValue("TalmeTro", "HinweisHintergrundfarbe");
@@ -174,7 +175,7 @@ namespace TalmeTro
                 tEinstellungen.iOverlayHintergrundfarbe = i;
                 if (tEinstellungen.iOverlayHintergrundfarbe == 0)
                 {
-                    tEinstellungen.iOverlayHintergrundfarbe = (-16777216);
+                    tEinstellungen.iOverlayHintergrundfarbe = Color.Black.ToArgb();
                 }
 
                 s = inifile.IniReadValue("TalmeTro", "HinweisAnzeigedauer");
@@ -349,8 +350,8 @@ namespace TalmeTro
             Ini inifile = new Ini(sDateiname);
             bool bFin = false;
             int i = 1;
-            string[] sAufteilKey = new string[2];
-            string[] sAufteilKeys = new string[4];
+            string[] sAufteilKey;
+            string[] sAufteilKeys;
 
             // First pass only counts entries. i is incremented even after the empty key is found.
             // Example: z1 to z3 present and z4 empty leaves i at 5, so i - 2 gives 3 slots. With
@@ -359,8 +360,7 @@ namespace TalmeTro
             {
                 try
                 {
-                    string s1 = i.ToString();
-                    string ss = inifile.IniReadValue("TalmeTro", "z" + s1);
+                    string ss = inifile.IniReadValue("TalmeTro", "z" + i);
                     if (ss == "" || ss == null)
                     {
                         bFin = true;
@@ -373,8 +373,7 @@ namespace TalmeTro
             }
 
             bFin = false;
-            TTRemoteEinstellungen tEinst = new TTRemoteEinstellungen();
-            tEinst = Org;
+            TTRemoteEinstellungen tEinst = Org;
             // These arrays replace the fixed 10-slot arrays set up in EinstellungenLaden. Entry zN
             // goes to index N - 1, so the sizes must match the count from the first pass.
             tEinst.iTastaturBefehleTasten = new int[i - 2];
@@ -388,8 +387,7 @@ namespace TalmeTro
             {
                 try
                 {
-                    string s = i.ToString();
-                    string sz = inifile.IniReadValue("TalmeTro", "z" + s);
+                    string sz = inifile.IniReadValue("TalmeTro", "z" + i);
                     if (sz == "" || sz == null)
                     {
                         bFin = true;
@@ -424,7 +422,7 @@ namespace TalmeTro
                             // A malformed entry is only logged. Its slot keeps the default values,
                             // and the loop still advances to the next entry, so one bad line does
                             // not stop the load.
-                            Log2File(LogDatei, Convert.ToString(ex.Message + " -- " + ex.GetType()));
+                            Log2File(LogDatei, ex.Message + " -- " + ex.GetType());
                         }
                         i++;
                     }
@@ -541,12 +539,12 @@ namespace TalmeTro
                 // SchliesseHardware is called only when the handle is neither 0 nor 1. The handle
                 // is then reset to 0 in every case, so a repeated "off" does not close the
                 // hardware twice.
-                if (IPHWHANDLE != (System.IntPtr)0 && IPHWHANDLE != (System.IntPtr)1)
+                if (IPHWHANDLE != IntPtr.Zero && IPHWHANDLE != (System.IntPtr)1)
                 {
                     rh.SchliesseHardware();
                 }
 
-                IPHWHANDLE = (System.IntPtr)0;
+                IPHWHANDLE = IntPtr.Zero;
                 cmbKarte.Enabled = true;
                 nudKartenIndex.Enabled = true;
                 SperreSteuerelementeWennNichtAktiv(true);

@@ -422,19 +422,18 @@ namespace TalmeTro
                             // Modifikatoren drücken:
                             if (hc.HotkeyModifiers != 0)
                             {
-                                // These masks are the Windows Forms Keys.Alt, Keys.Shift and
-                                // Keys.Control bits. Modifiers are pressed in the order Alt,
-                                // Shift, Ctrl, held around the key, and released afterwards, so
-                                // the target sees a combination rather than separate taps.
-                                if (((int)hc.HotkeyModifiers & 0x00040000) > 0)
+                                // Modifiers are pressed in the order Alt, Shift, Ctrl, held
+                                // around the key, and released afterwards, so the target sees a
+                                // combination rather than separate taps.
+                                if ((hc.HotkeyModifiers & Keys.Alt) > 0)
                                 {
                                     keybd_event(VK_MENU, 0, 0, 0);
                                 }
-                                if (((int)hc.HotkeyModifiers & 0x00010000) > 0)
+                                if ((hc.HotkeyModifiers & Keys.Shift) > 0)
                                 {
                                     keybd_event(VK_SHIFT, 0, 0, 0);
                                 }
-                                if (((int)hc.HotkeyModifiers & 0x00020000) > 0)
+                                if ((hc.HotkeyModifiers & Keys.Control) > 0)
                                 {
                                     keybd_event(VK_CONTROL, 0, 0, 0);
                                 }
@@ -448,15 +447,15 @@ namespace TalmeTro
                             }
 
                             // Modifikatoren loslassen:
-                            if (((int)hc.HotkeyModifiers & 0x00040000) > 0)
+                            if ((hc.HotkeyModifiers & Keys.Alt) > 0)
                             {
                                 keybd_event(VK_MENU, 0, KEYEVENTF_KEYUP, 0);
                             }
-                            if (((int)hc.HotkeyModifiers & 0x00010000) > 0)
+                            if ((hc.HotkeyModifiers & Keys.Shift) > 0)
                             {
                                 keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYUP, 0);
                             }
-                            if (((int)hc.HotkeyModifiers & 0x00020000) > 0)
+                            if ((hc.HotkeyModifiers & Keys.Control) > 0)
                             {
                                 keybd_event(VK_CONTROL, 0, KEYEVENTF_KEYUP, 0);
                             }
@@ -707,7 +706,7 @@ namespace TalmeTro
                 else
                 {
                     // wenn DVBDREAM bereits läuft, WM_CLOSE-Nachricht senden
-                    SendMessage(this.IPDD, 0x10, 0, 0);
+                    SendMessage(this.IPDD, (int)Win32Messages.WM_CLOSE, 0, 0);
                 }
             }
 
@@ -1313,7 +1312,7 @@ namespace TalmeTro
                         int.TryParse(t.Tag.ToString(), out iTag2);
                         if (iTag2==iTag)
                         {
-                            t.Text = (string)iLetzteTasteMaus.ToString(); 
+                            t.Text = iLetzteTasteMaus.ToString(); 
                             
                             bTasteMausLernen = false;
                           

@@ -269,7 +269,6 @@ namespace TalmeTro
 			// (access denied, exiting) are skipped, so such a running instance counts as not
 			// running and a second copy is started.
 			bool bPRunning = false;
-			Process p = new Process();
 			Process[] pStandard = System.Diagnostics.Process.GetProcesses();
 
 			foreach (Process pStd in pStandard)
@@ -291,7 +290,7 @@ namespace TalmeTro
 			{
 				try
 				{
-					p = new Process();
+					Process p = new Process();
 					p.StartInfo = new ProcessStartInfo(adef[Index].Programmdatei);
 					p.StartInfo.Arguments = adef[Index].Parameter;
 					p.Start();
@@ -319,9 +318,9 @@ namespace TalmeTro
 			}
 			else			// Programm laufend -> Beenden
 			{
-				// 0x10 is WM_CLOSE. The handle stored for this index is asked to close, and is
-				// then cleared so status shows it as not running.
-				SendMessage(iprAnwendungsHWNDs[Index], 0x10, 0, 0);
+				// The handle stored for this index is asked to close, and is then cleared so
+				// status shows it as not running.
+				SendMessage(iprAnwendungsHWNDs[Index], (int)Win32Messages.WM_CLOSE, 0, 0);
 				iprAnwendungsHWNDs[Index] = IntPtr.Zero;
 			}
 			AktualisiereNachrichtenStatus();
@@ -340,7 +339,7 @@ namespace TalmeTro
 				for (int i=0; i<=adef.GetLength(0)-1;i++)
 				{
 					
-					if (this.iprAnwendungsHWNDs[i] != (IntPtr)0)
+					if (this.iprAnwendungsHWNDs[i] != IntPtr.Zero)
 						sText = sNachrichtenStatus1;
 					else
 						sText = sNachrichtenStatus2;
@@ -412,7 +411,7 @@ namespace TalmeTro
 				else if (adef[i].Fenstertitel != "")
 				{
 						sEnumFensterProgramm = adef[i].Programmdatei;
-						sEnumFensterText = adef[i].Fenstertitel;;
+						sEnumFensterText = adef[i].Fenstertitel;
 						EnumWindows(ewhwnd, 0);
 						iprAnwendungsHWNDs[i] = ipEnumFenster;
 				}

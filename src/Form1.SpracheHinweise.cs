@@ -160,7 +160,7 @@ namespace TalmeTro
         }
         private void LadeOverlayPositionen(ComboBox cmb)
         {
-            string[] gemerkt = (string[])Enum.GetNames(typeof(Overlay.FensterPosition));
+            string[] gemerkt = Enum.GetNames(typeof(Overlay.FensterPosition));
             cmb.Items.Clear();
             cmb.Items.AddRange(gemerkt);
         }
@@ -584,8 +584,7 @@ namespace TalmeTro
             using (FileStream fs = new FileStream(Dateiname, FileMode.Open, FileAccess.Read))
             using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
                 hash = md5.ComputeHash(fs);
-            string str = BitConverter.ToString(hash);
-            return str;
+            return BitConverter.ToString(hash);
         }
         private void LadeOverlayTypen(ComboBox cmb)
         {

@@ -288,15 +288,10 @@ namespace TalmeTro {
         private RemoteHandler.DEVICE_CAT LiesKarte(ComboBox cmb) {
             // The combo box holds the DEVICE_CAT values themselves, so parsing the item's text,
             // ignoring case, gives back the enum value. This throws if nothing is selected.
-            RemoteHandler.DEVICE_CAT dc = (RemoteHandler.DEVICE_CAT)Enum.Parse(typeof(RemoteHandler.DEVICE_CAT), cmb.SelectedItem.ToString(), true);
-            return dc;
+            return (RemoteHandler.DEVICE_CAT)Enum.Parse(typeof(RemoteHandler.DEVICE_CAT), cmb.SelectedItem.ToString(), true);
         }
 
         private void ErstelleOSD() {
-            IntPtr ipDDWindow;
-            IntPtr ipTalmeTroOSDWindow;
-            ipDDWindow = System.IntPtr.Zero;
-            ipTalmeTroOSDWindow = System.IntPtr.Zero;
             // Asks the helper DLL for a 50 x 50 OSD at 10,10 over the viewer window held in IPDD.
             // The returned handle is not kept.
             ErstelleOSD(IPDD, 50, 50, 10, 10, 1);
