@@ -8,7 +8,7 @@ namespace TalmeTro
 	{
 		#region --[ Methoden ]--
 
-		#region --[ XML-Konfigurationsdatei ]--
+		#region --[ INI-Konfigurationsdatei ]--
         /// <summary>
         /// Builds the settings from the "TalmeTro" section of the INI file. Every TryParse that
         /// fails leaves false or 0, so a missing key behaves like "off" or "0" unless a default is

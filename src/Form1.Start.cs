@@ -211,7 +211,7 @@ namespace TalmeTro {
                 // The size is parsed with the current culture, so the INI value must use that
                 // culture's decimal separator. An unparsable size or an unknown style throws and
                 // ends up in the Fehlercode 4 handler.
-                fntOverlayFont = new Font(ttEinstellungen.sOverlayTextArt, System.Single.Parse(ttEinstellungen.sOverlayTextGroesse), StringToFontStyle(ttEinstellungen.sOverlayTextStyle));
+                fntOverlayFont = new Font(ttEinstellungen.sOverlayTextArt, float.Parse(ttEinstellungen.sOverlayTextGroesse), StringToFontStyle(ttEinstellungen.sOverlayTextStyle));
                 SetzeOverlayTextVorschau(fntOverlayFont);
                 cmbOverlayPosition.SelectedItem = ttEinstellungen.sOverlayPosition;
                 cmbOverlayTyp.SelectedItem = ttEinstellungen.sOverlayTyp;

@@ -180,9 +180,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 		public IntPtr wParam;
 		public IntPtr lParam;
 		public uint time;
-		public TTRemote_Messagestruct pt;
+		public Point pt;
 	}
-	private struct TTRemote_Messagestruct { public int x; public int y; }   //Punkt der Message (POINT)
 
 	/// <summary>
 	/// This is passed by reference through SendMessage, so the receiver reads it in field order.

@@ -31,7 +31,7 @@ namespace TalmeTro {
             try {
                 using (StreamWriter sw = new StreamWriter(LogDatei,true))
                     sw.WriteLine(DateTime.Now.ToString() + " -- " + Nachricht + 
-                        " -- " + ex.Message.ToString() + " -- " + ex.TargetSite.ToString());
+                        " -- " + ex.Message + " -- " + ex.TargetSite.ToString());
             }
             catch {
 
