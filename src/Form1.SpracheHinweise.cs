@@ -729,10 +729,7 @@ namespace TalmeTro
             GetWindowThreadProcessId(hwnd, out v);
             StringBuilder sb = new StringBuilder(256);
             GetWindowText(hwnd, sb, sb.Capacity);
-            string sProzess;
-            try { sProzess = Process.GetProcessById((int)v).ProcessName; }
-            catch { sProzess = ""; }
-            if (sProzess == "wmplayer" & sb.ToString().StartsWith("Windows Media Player"))
+            if (HoleProzessname(v) == "wmplayer" & sb.ToString().StartsWith("Windows Media Player"))
             {
                 ipWMPHWND = hwnd;
                 return 0;

@@ -316,6 +316,18 @@ namespace TalmeTro {
         }
 
         /// <summary>
+        /// GetProcessById throws if the window or its process has gone since the window was
+        /// listed; such a window gets "", is no match and the search goes on.
+        /// </summary>
+        private static string HoleProzessname(uint iPID) {
+            try {
+                return Process.GetProcessById((int)iPID).ProcessName;
+            } catch {
+                return "";
+            }
+        }
+
+        /// <summary>
         /// Static enumeration callback that looks for the viewer's main window. It must be static
         /// because it writes only the static ipDD field and has no form instance.
         /// </summary>
@@ -324,18 +336,10 @@ namespace TalmeTro {
             GetWindowThreadProcessId(hwnd, out iPID);
             System.Text.StringBuilder sb = new System.Text.StringBuilder(256);
             GetWindowText(hwnd, sb, sb.Capacity);
-            // GetProcessById throws if the window or its process has gone since the window was
-            // listed; such a window is no match and the search goes on.
-            string sProzess;
-            try {
-                sProzess = Process.GetProcessById((int)iPID).ProcessName;
-            } catch {
-                sProzess = "";
-            }
             // A window counts only when both its owning process is named "dvbdream" and its title
             // starts with "DVB Dream v". The non-short-circuit & means the title test runs even
             // when the process name already differs.
-            if (sProzess == "dvbdream" & sb.ToString().StartsWith("DVB Dream v")) {
+            if (HoleProzessname(iPID) == "dvbdream" & sb.ToString().StartsWith("DVB Dream v")) {
                 // A match stores the handle in the static field directly rather than through IPDD,
                 // so AktualisiereStatus is not called from inside the callback.
                 ipDD = hwnd;
